@@ -41,6 +41,11 @@ namespace BELDELIX
         // 透明度の変更不可
         private Boolean _chkOpacity;//false
 
+        // 注視マーカーの形
+        private int _trackingType;//0
+        // 注視マーカーの色
+        private String _trackingColor;//#00FF00
+
 
         #region default
         // デフォルト
@@ -57,6 +62,8 @@ namespace BELDELIX
         public const Boolean DEFAULT_CHKNOTDEVICE = false;
         public const Boolean DEFAULT_CHKPROSAVE = false;
         public const Boolean DEFAULT_CHKOPACITY = false;
+        public const int DEFAULT_TRACKINGTYPE = 0;
+        public const String DEFAULT_TRACKINGCOLOR = "#00FF00";
         #endregion
         #region プロパティ
 
@@ -126,6 +133,25 @@ namespace BELDELIX
             get { return _chkOpacity; }
             set { _chkOpacity = value; }
         }
+
+        /// <summary>
+        /// The gaze marker's shape as TrackingForm draws it: 0 thin ring, 1 thick ring, 2 dot,
+        /// 3 disc.
+        /// </summary>
+        public int TrackingType
+        {
+            get { return _trackingType; }
+            set { _trackingType = value; }
+        }
+
+        /// <summary>
+        /// The gaze marker's colour as an HTML colour such as "#00FF00".
+        /// </summary>
+        public String TrackingColor
+        {
+            get { return _trackingColor; }
+            set { _trackingColor = value; }
+        }
         #endregion
         #region　コンストラクタ
         /// <summary>
@@ -146,6 +172,8 @@ namespace BELDELIX
             this._chkNotDevice = AppSettings.DEFAULT_CHKNOTDEVICE; // false
             this._chkProSave = AppSettings.DEFAULT_CHKPROSAVE; // false
             this._chkOpacity = AppSettings.DEFAULT_CHKOPACITY; // false
+            this._trackingType = AppSettings.DEFAULT_TRACKINGTYPE; // 0
+            this._trackingColor = AppSettings.DEFAULT_TRACKINGCOLOR; // #00FF00
               
         }
         #endregion

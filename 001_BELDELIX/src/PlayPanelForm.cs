@@ -1770,7 +1770,7 @@ namespace BELDELIX
 
             // 停止
             this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorOutput);
-            PlayForm.StopPanel((int)settingPanel.OutputStopHome, true);
+            PlayForm.StopPanel(settingPanel.OutputStopHome ? 1 : 0, true);
             this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorBack);
 
             PlayForm.bPlayStop[PanelSetNo - 1] = false;

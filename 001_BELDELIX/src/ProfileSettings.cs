@@ -15,6 +15,9 @@ namespace BELDELIX
         // プロファイル名
         private String _profileName;
 
+        // プロファイルのバージョン
+        private int _profileVersion;
+
         // プラットホーム
         private int _platForm;
 
@@ -116,6 +119,12 @@ namespace BELDELIX
         {
             get { return _profileName; }
             set { _profileName = value; }
+        }
+
+        public int ProfileVersion
+        {
+            get { return _profileVersion; }
+            set { _profileVersion = value; }
         }
 
         public int Platform

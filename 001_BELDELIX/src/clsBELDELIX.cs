@@ -10,6 +10,10 @@ namespace BELDELIX
     /// </summary>
     public class clsBELDELIX
     {
+        // お気に入りの星の色
+        public static readonly System.Drawing.Color FAVORITE_STAR_COLOR = System.Drawing.Color.Gold;
+        public static readonly System.Drawing.Color NOT_FAVORITE_STAR_COLOR = System.Drawing.Color.Gray;
+
         // 入力の種類定義
         public enum INPUTTYPE
         {
@@ -57,6 +61,8 @@ namespace BELDELIX
             public Boolean NewFlg;
             public Boolean RenameFlg;
             public int EditFlg;
+            // お気に入り
+            public Boolean FavoriteFlg;
             // プロファイル名
             public string ProfileName;
             // プラットホーム

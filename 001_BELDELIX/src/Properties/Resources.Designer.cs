@@ -912,6 +912,18 @@ namespace BELDELIX.Properties {
             }
         }
         
+        public static string MessageBox_SelectFavorite {
+            get {
+                return ResourceManager.GetString("MessageBox_SelectFavorite", resourceCulture);
+            }
+        }
+        
+        public static string MessageBox_SelectFavoriteNot {
+            get {
+                return ResourceManager.GetString("MessageBox_SelectFavoriteNot", resourceCulture);
+            }
+        }
+        
         public static string MessageBox_SettingApp1 {
             get {
                 return ResourceManager.GetString("MessageBox_SettingApp1", resourceCulture);

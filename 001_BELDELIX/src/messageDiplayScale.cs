@@ -1,0 +1,7 @@
+namespace BELDELIX
+{
+    public partial class messageDiplayScale : MessageFormUC
+    {
+        public messageDiplayScale() { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BELDELIX
+{
+    public partial class messageProfileCopy : MessageFormUC
+    {
+        public messageProfileCopy() { }
+    }
+}

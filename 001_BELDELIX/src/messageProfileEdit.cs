@@ -1,0 +1,7 @@
+namespace BELDELIX
+{
+    public partial class messageProfileEdit : MessageFormUC
+    {
+        public messageProfileEdit() { }
+    }
+}

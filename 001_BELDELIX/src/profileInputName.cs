@@ -1,0 +1,7 @@
+namespace BELDELIX
+{
+    public partial class profileInputName : ProfileFormUC
+    {
+        public profileInputName() { }
+    }
+}

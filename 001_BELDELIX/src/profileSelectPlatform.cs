@@ -1,0 +1,7 @@
+namespace BELDELIX
+{
+    public partial class profileSelectPlatform : ProfileFormUC
+    {
+        public profileSelectPlatform() { }
+    }
+}
