@@ -258,9 +258,12 @@ namespace BELDELIX
         /// </summary>
         public static float GetScalingFactor()
         {
-            IntPtr hWnd = System.Drawing.Graphics.FromHwnd(IntPtr.Zero).GetHdc();
+            System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(IntPtr.Zero);
+            IntPtr hWnd = g.GetHdc();
             int LogicalScreenHeight = WinAPI.GetDeviceCaps(hWnd, (int)DeviceCap.VERTRES);
             int PhysicalScreenHeight = WinAPI.GetDeviceCaps(hWnd, (int)DeviceCap.DESKTOPVERTRES);
+            g.ReleaseHdc(hWnd);
+            g.Dispose();
 
             return (float)((float)PhysicalScreenHeight / (float)LogicalScreenHeight);
         }

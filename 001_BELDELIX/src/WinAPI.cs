@@ -69,7 +69,8 @@ namespace BELDELIX
         #endregion
 
         #region gdi32
-        [DllImport("gdi32.dll")]
+        // Spelt in capitals: Mono maps "gdi32.dll" to libgdiplus, which has no GetDeviceCaps.
+        [DllImport("GDI32.dll")]
         public static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
         #endregion
     }
