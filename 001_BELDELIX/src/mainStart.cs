@@ -117,13 +117,23 @@ namespace BELDELIX
         {
             // Opens the English manual when Program.bEnglish is set, otherwise the other manual,
             // using the shell's default handler.
+            string url;
             if (Program.bEnglish)
             {
-                System.Diagnostics.Process.Start("https://www.vendor.example/product/hand/beldelix/files/manual_beldelix_en.pdf");
+                url = "https://www.vendor.example/product/hand/beldelix/files/manual_beldelix_en.pdf";
             }
             else
             {
-                System.Diagnostics.Process.Start("https://www.vendor.example/product/hand/beldelix/files/manual_beldelix.pdf");
+                url = "https://www.vendor.example/product/hand/beldelix/files/manual_beldelix.pdf";
+            }
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono 6.8 finds xdg-open for an address but does not run it
+                System.Diagnostics.Process.Start("xdg-open", url);
             }
         }
 
