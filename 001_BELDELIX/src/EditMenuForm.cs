@@ -218,6 +218,8 @@ namespace BELDELIX
                             this.ppFm[CurrentPanelSet - 1, pnlCount] = new PlayPanelForm(this.ProfileName, CurrentPanelSet, PanelSetName, strPanelKey, false);
                             this.ppFm[CurrentPanelSet - 1, pnlCount].menuHandle = this.Handle;
                             this.ppFm[CurrentPanelSet - 1, pnlCount].Show();
+                            // Load's resize to the stored size marks the panel unsaved; it matches its file.
+                            this.ppFm[CurrentPanelSet - 1, pnlCount].bSave = true;
                             this.pnlCount++;
                         }
                     }
@@ -466,7 +468,9 @@ namespace BELDELIX
             {
                 clsSettings.LoadFromXmlFile<ProfileSettings>(ref this.settingProfile, relativePath, this.ProfileName);
                 // 基準パネル設定
-                this.ShowPanelset(this.settingProfile.BasePanelSet);
+                // Made once the message loop runs: Mono disables the windows already open when a
+                // modal loop starts, which would leave these panels dead under ShowDialog.
+                this.BeginInvoke(new Action(() => this.ShowPanelset(this.settingProfile.BasePanelSet)));
 
                 // プラットフォーム取得
                 clsBELDELIX.ProfileType.Platform = this.settingProfile.Platform;
