@@ -139,7 +139,7 @@ namespace BELDELIX
             settingPanel.FontColor = System.Drawing.ColorTranslator.ToHtml(lblName.ForeColor);
             settingPanel.PanelColorBack = System.Drawing.ColorTranslator.ToHtml(this.BackColor);
             // Opacity 0.7 is stored as transparency 30; Load applies the inverse.
-            settingPanel.PanelTransparency = 100 - (int)(this.Opacity * 100);
+            settingPanel.PanelTransparency = 100 - (int)Math.Round(this.Opacity * 100);
             settingPanel.PanelPosX = this.Left;
             settingPanel.PanelPosY = this.Top;
             // Round joystick panels are squared to the smaller side before the size is stored.
