@@ -13,6 +13,10 @@ else
     dll="tests/bin/Debug/net48/Tests.dll"
 fi
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# Under Mono, Application.StartupPath is the runner's folder: the runner goes beside the program,
+# where its Template folder is.
+cp "$(dirname "$runner")"/* "$(dirname "$dll")"/
+runner="$(dirname "$dll")/xunit.console.exe"
 
 # Application data goes to a folder of its own; the stand-ins are found through these.
 export HOME=$(mktemp -d)

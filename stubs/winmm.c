@@ -41,6 +41,7 @@ static struct capture {
     int active, fd, period, changed;
     volatile int stop;
     intptr_t hwnd;
+    MonoDomain *domain;   /* the caller's: the window's WinForms driver lives there */
     char path[256];
     pthread_t thread;
 } caps[MAXJOY];
@@ -63,7 +64,7 @@ static void post(MonoMethod *m, struct capture *c, int msg, intptr_t wparam, int
 static void *capture_thread(void *arg)
 {
     struct capture *c = arg;
-    MonoThread *self = mono_thread_attach(mono_get_root_domain());
+    MonoThread *self = mono_thread_attach(c->domain);
     MonoImage *img = mono_image_loaded("System.Windows.Forms");
     MonoClass *klass = img ? mono_class_from_name(img, "System.Windows.Forms", "XplatUI") : NULL;
     MonoMethod *m = klass ? mono_class_get_method_from_name(klass, "PostMessage", 4) : NULL;
@@ -128,6 +129,7 @@ int32_t joySetCapture(intptr_t hwnd, uint32_t id, uint32_t period, int32_t chang
     if ((c->fd = open(c->path, O_RDONLY | O_NONBLOCK)) < 0)
         return JOYERR_UNPLUGGED;
     c->hwnd = hwnd;
+    c->domain = mono_domain_get();
     c->period = period < 10 ? 10 : period > 1000 ? 1000 : period;   /* JOY_PERIOD_MIN..MAX */
     c->changed = changed;
     c->stop = 0;

@@ -121,6 +121,11 @@ namespace BELDELIX
                 fSecurity.AddAccessRule(newRule);            // Everyone 変更アクセス権を追加
                 File.SetAccessControl(filePath, fSecurity);  // 設定反映
             }
+            catch (PlatformNotSupportedException)
+            {
+                // ACL のない環境（Mono）では追加する権限がない
+                return true;
+            }
             catch (Exception)
             {
                 return false;

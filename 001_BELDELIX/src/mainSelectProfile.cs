@@ -92,7 +92,7 @@ namespace BELDELIX
 					int i = 0;
 					foreach (string dir in Directory.EnumerateDirectories(path, "*", System.IO.SearchOption.TopDirectoryOnly))
 					{
-						string profileName = Path.GetFileNameWithoutExtension(dir);
+						string profileName = Path.GetFileName(dir);
 						string configDir = @"\" + profileName;
 
 						// プロファイル設定読込
