@@ -87,13 +87,14 @@ namespace BELDELIX
             SetColor(btnColorLock, ColorTranslator.FromHtml(orgStyle.ColorLock));
 
             // キー一覧(2:PC それ以外:Switch) The first entry, 0, is "none".
-            string[] keys = KeyList();
+            string[] keys = KeyList(2 == clsBELDELIX.ProfileType.Platform);
             cmbKeyOut1.Items.Clear();
             cmbKeyOut2.Items.Clear();
             cmbActivationkey.Items.Clear();
             cmbKeyOut1.Items.AddRange(keys);
             cmbKeyOut2.Items.AddRange(keys);
-            cmbActivationkey.Items.AddRange(keys);
+            // 起動キーはどのプラットフォームでもキーボードのキー(PanelSettings の一覧)
+            cmbActivationkey.Items.AddRange(KeyList(true));
 
             SelectIndex(cmbOutputType, s.OutputType);
             SelectIndex(cmbKeyType, s.OutputKeyType);
@@ -129,10 +130,10 @@ namespace BELDELIX
         }
 
         // 出力キー一覧
-        private static string[] KeyList()
+        private static string[] KeyList(bool pc)
         {
-            string prefix = (2 == clsBELDELIX.ProfileType.Platform) ? "PCKey" : "SwitchButton";
-            int count = (2 == clsBELDELIX.ProfileType.Platform) ? 21 : 23;
+            string prefix = pc ? "PCKey" : "SwitchButton";
+            int count = pc ? 21 : 23;
             string[] keys = new string[count];
             for (int ii = 0; ii < count; ii++)
             {
