@@ -19,6 +19,10 @@ namespace BELDELIX
         private bool isMouseDown = false;
         private Point mouseOffset;
 
+        /// <summary>表示中の画面と、前回の切替で外した画面</summary>
+        private UserControl ucMain = null;
+        private UserControl ucOld = null;
+
         public ProfileForm()
         {
             InitializeComponent();
@@ -35,16 +39,21 @@ namespace BELDELIX
         /// </summary>
         public void LoadForm(UserControl uc)
         {
-            Control ucOld = (0 < this.Controls.Count) ? this.Controls[0] : null;
-            this.Controls.Clear();
+            // 前回外した画面のハンドラはもう終わっているので破棄する
+            if (null != ucOld)
+            {
+                ucOld.Dispose();
+            }
+            // 呼び出し元のハンドラ（ボタンの MouseUp も）が旧画面でまだ動いているので、ここでは外すだけにする
+            ucOld = ucMain;
+            ucMain = uc;
+
             uc.Location = new Point(0, 0);
             this.ClientSize = uc.Size;
             this.Controls.Add(uc);
-
             if (null != ucOld)
             {
-                // 呼び出し元のハンドラが旧画面でまだ動いているので、破棄は後で行う
-                this.BeginInvoke(new Action(ucOld.Dispose));
+                this.Controls.Remove(ucOld);
             }
         }
 
