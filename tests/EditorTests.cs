@@ -214,6 +214,24 @@ public class EditorTests : IDisposable
     }
 
     [Fact]
+    public void KeyListShowsTheStoredKeyAndNoneIsStoredAsMinusOne()
+    {
+        Open(new[] { new[] { "A" } });
+        string shown = null;
+        Drive(Panels()[0].SettingOpen, Dlg<SettingPanelForm>(f =>
+        {
+            shown = Find<ComboBox>(f, "cmbKeyOut1").Text + "/" + Find<ComboBox>(f, "cmbKeyOut2").Text;
+            Find<ComboBox>(f, "cmbKeyOut1").SelectedIndex = 0;
+            Find<Button>(f, "btnOK").PerformClick();
+        }));
+        // Stored 1 and the default 0 on the PC list.
+        Assert.Equal("Enter/Space", shown);
+        Save();
+        PanelSettings s = Saved(Name, 1).Single();
+        Assert.Equal(new[] { -1, 0 }, new[] { s.OutputKeyOut1, s.OutputKeyOut2 });
+    }
+
+    [Fact]
     public void OutOfRangeValueIsRefusedAndCancelRestoresThePanel()
     {
         Open(new[] { new[] { "A" } });

@@ -86,7 +86,7 @@ namespace BELDELIX
             SetColor(btnColorOutput, ColorTranslator.FromHtml(orgStyle.ColorOutput));
             SetColor(btnColorLock, ColorTranslator.FromHtml(orgStyle.ColorLock));
 
-            // キー一覧(2:PC それ以外:Switch) The first entry, 0, is "none".
+            // キー一覧(2:PC それ以外:Switch) The first entry is "none"; a key is stored as its position less one (-1 is none).
             string[] keys = KeyList(2 == clsBELDELIX.ProfileType.Platform);
             cmbKeyOut1.Items.Clear();
             cmbKeyOut2.Items.Clear();
@@ -100,8 +100,8 @@ namespace BELDELIX
             SelectIndex(cmbKeyType, s.OutputKeyType);
             txtKeyReleaseTime.Text = s.OutputKeyReleaseTime.ToString();
             SelectIndex(cmbKeyToggleRelease, s.OutputKeyToggleRelease);
-            SelectIndex(cmbKeyOut1, s.OutputKeyOut1);
-            SelectIndex(cmbKeyOut2, s.OutputKeyOut2);
+            SelectIndex(cmbKeyOut1, s.OutputKeyOut1 + 1);
+            SelectIndex(cmbKeyOut2, s.OutputKeyOut2 + 1);
             chkKeyRepeat.Checked = s.OutputKeyRepeat;
             SelectIndex(cmbJoystickType, s.OutputJoystickType);
             SelectIndex(cmbJoystickDirection, s.OutputJoystickDirection);
@@ -359,8 +359,8 @@ namespace BELDELIX
                 s.OutputKeyType = cmbKeyType.SelectedIndex;
                 s.OutputKeyReleaseTime = double.Parse(txtKeyReleaseTime.Text);
                 s.OutputKeyToggleRelease = cmbKeyToggleRelease.SelectedIndex;
-                s.OutputKeyOut1 = cmbKeyOut1.SelectedIndex;
-                s.OutputKeyOut2 = cmbKeyOut2.SelectedIndex;
+                s.OutputKeyOut1 = cmbKeyOut1.SelectedIndex - 1;
+                s.OutputKeyOut2 = cmbKeyOut2.SelectedIndex - 1;
                 s.OutputKeyRepeat = chkKeyRepeat.Checked;
             }
             else if (1 == s.OutputType)
