@@ -148,6 +148,25 @@ public class ProfileTests : IDisposable
     }
 
     [Fact]
+    public void PauseMenuProfilesAfterANewPanelSetAsksToPlayTheClickedProfile()
+    {
+        MakeProfile("Pl", 2, 1);
+        Btn(Shown<mainStart>(), "btnPlay").PerformClick();
+        Msg("btnYes");
+        On<PlayForm>(f => { PlayForm.StopPanel(1, true); Btn(f, "btnEdit").PerformClick(); });
+        On<EditMenuForm>(f => Btn(f, "btnAddPanelset").PerformClick());
+        On<EditPopMenuForm>(f => ((ToolStripMenuItem)typeof(EditPopMenuForm).GetField("tsmCreate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick());
+        Press<profileSelectPanel>("btn6");
+        Press<EditMenuForm>("btnExit");
+        Press<PlayForm>("btnSwitchProfile");
+        Run(() => ProfileButton("Pl").PerformClick());
+
+        Msg("btnNo");
+        Run(() => ProfileButton("Pl").PerformClick());
+        Assert.Contains(string.Format(R.MessageBox_SelectPlay, string.Format(R.ProfileNameBlaket, "Pl")), messages.Last());
+    }
+
+    [Fact]
     public void CopyMakesANewProfileWithTheSourcePanels()
     {
         MakeProfile("Src", 2, 2);

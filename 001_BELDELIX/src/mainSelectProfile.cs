@@ -192,6 +192,8 @@ namespace BELDELIX
                 else if (2 == nResult)
                 {
                     bStop = true;
+                    // 編集中のパネルセット作成で変わっていてもプレイとして選ぶ
+                    clsBELDELIX.ProfileType.EditFlg = 0;
 
                     mainFm.Show();
                     return;
