@@ -136,6 +136,8 @@ public class PlayTests : IDisposable
             Assert.Equal(63, Out(23));
             await Point(200, 150);
             Assert.Equal(100, Out(9));
+            // Key 2 is "None" (-1): no other button is pressed.
+            Assert.Equal(new[] { 9 }, Enumerable.Range(0, 23).Where(i => 0 != Out(i)));
             await Point(1900, 1000);
             Assert.Equal(0, Out(9));
         });
@@ -250,6 +252,22 @@ public class PlayTests : IDisposable
             Find<Button>(f, "btnPlay").PerformClick();
             await Point(200, 150);
             Assert.Equal(100, Out(9));
+        });
+    }
+
+    [Fact]
+    public void WithoutTheMiniPlayFormPlayIsOutOfSightAndStopShowsThePauseMenu()
+    {
+        app.chkNotMiniPlayForm = true;
+        Profile(new[] { Panel(100, p => { p.OutputType = 3; p.OutputStopHome = true; }), Panel(400) });
+        Play(async fm =>
+        {
+            Assert.False(SystemInformation.VirtualScreen.IntersectsWith(fm.Bounds));
+            await Point(500, 150);
+            Assert.Equal(100, Out(9));
+            await Point(200, 150);
+            Assert.True(Find<Control>(fm, "pnlPauseMenu").Visible);
+            Assert.True(Screen.PrimaryScreen.Bounds.Contains(fm.Bounds));
         });
     }
 
@@ -379,6 +397,12 @@ public class PlayTests : IDisposable
             PlayForm.JoystickEvent(951, 0x100, 0, 0);
             await Task.Delay(400);
             Assert.Equal(0, Out(9));
+            // Not "stay active after output": once the pointer has left, nothing is armed.
+            await Point(1900, 1000);
+            int pressed = UsbDevice.Received().Count(r => 100 == r[9]);
+            PlayForm.JoystickEvent(949, 0x101, 0, 0);
+            await Task.Delay(400);
+            Assert.Equal(pressed, UsbDevice.Received().Count(r => 100 == r[9]));
         });
     }
 

@@ -482,6 +482,11 @@ namespace BELDELIX
                 {
                     return;
                 }
+                // 出力後のパネルは次に見られるまで起動待ちにならない
+                if (false == p.settingPanel.InputActivationLockKeep)
+                {
+                    ActivationPanel = null;
+                }
                 ActivationPress = p;
                 p.bActivationStatus = true;
                 p.SetOutput(false);
@@ -560,7 +565,9 @@ namespace BELDELIX
             else
             {
                 ClientSize = lblJoystick.Size;
-                Location = Screen.PrimaryScreen.WorkingArea.Location;
+                // ミニプレイフォームを使わない場合は画面の外に置く
+                Rectangle all = SystemInformation.VirtualScreen;
+                Location = Program.settingApp.chkNotMiniPlayForm ? new Point(all.Right, all.Bottom) : Screen.PrimaryScreen.WorkingArea.Location;
                 TopMost = false;
             }
         }
