@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace BELDELIX
@@ -7,13 +6,8 @@ namespace BELDELIX
     /// <summary>
     /// メイン画面: mainStart、mainSelectProfile のどちらか一つを載せるウィンドウ
     /// </summary>
-    public partial class MainForm : Form
+    public partial class MainForm : HostForm
     {
-        /// <summary>表示中の画面</summary>
-        private UserControl ucMain = null;
-        /// <summary>前回の切替で外した画面</summary>
-        private UserControl ucOld = null;
-
         public MainForm()
         {
             InitializeComponent();
@@ -27,29 +21,6 @@ namespace BELDELIX
             // メインメニュー表示
             UserControl usrCont = Activator.CreateInstance(typeof(mainStart)) as UserControl;
             LoadForm(usrCont);
-        }
-
-        /// <summary>
-        /// 表示する画面を入れ替える。
-        /// </summary>
-        public void LoadForm(UserControl uc)
-        {
-            // 前回外した画面のハンドラはもう終わっているので破棄する
-            if (null != ucOld)
-            {
-                ucOld.Dispose();
-            }
-            // 呼び出し元のハンドラが旧画面でまだ動いているので、ここでは外すだけにする
-            ucOld = ucMain;
-            ucMain = uc;
-
-            uc.Location = new Point(0, 0);
-            this.ClientSize = uc.Size;
-            this.Controls.Add(uc);
-            if (null != ucOld)
-            {
-                this.Controls.Remove(ucOld);
-            }
         }
     }
 }
