@@ -37,6 +37,7 @@ public class PlayTests : IDisposable
         Environment.SetEnvironmentVariable("USBOUTPUT_FAIL", null);
         Program.GetField("settingApp").SetValue(null, saved);
         PlayForm.bStopMode = false;
+        Control.CheckForIllegalCrossThreadCalls = false;
         File.Delete(gaze);
         if (Directory.Exists(Root + Name)) Directory.Delete(Root + Name, true);
     }
@@ -130,6 +131,8 @@ public class PlayTests : IDisposable
     public void HoldPanelPressesWhilePointedAndReleasesOnLeaving()
     {
         Profile(new[] { Panel(100) });
+        // The output's worker task leaves the panel's colour to the UI thread.
+        Control.CheckForIllegalCrossThreadCalls = true;
         Play(async fm =>
         {
             Assert.Single(Panels());
@@ -306,6 +309,21 @@ public class PlayTests : IDisposable
             Assert.Equal(0, Out(9));
         });
         Assert.Empty(Application.OpenForms.OfType<TrackingForm>());
+    }
+
+    [Fact]
+    public void GazeHoldsTheRoundJoystickWhileThePointerRestsOutside()
+    {
+        Profile(new[] { Panel(100, p => { p.OutputType = 1; p.OutputJoystickType = 1; p.PanelHeight = 200; }) });
+        UseGaze();
+        app.chkMouse = true;
+        Play(async fm =>
+        {
+            await Gaze("280 200");
+            Assert.InRange(Out(25), 100, 127);
+            await Gaze("1900 1000");
+            Assert.Equal(63, Out(25));
+        });
     }
 
     [Fact]

@@ -193,16 +193,16 @@ public class ProfileTests : IDisposable
         MakeProfile("Old", 1, 1);
         Btn(Shown<mainStart>(), "btnEdit").PerformClick();
         Press<messageProfileEdit>("btnRename");
-        Name("New.v2");
+        Name("New.v2{1}");
         Msg("btnOK");
         Run(() => ProfileButton("Old").PerformClick());
 
-        Assert.Equal(new[] { "New.v2" }, Directory.GetDirectories(Root).Select(Path.GetFileName));
-        Assert.Equal("New.v2", Load("New.v2").ProfileName);
-        Assert.Single(Panels("New.v2"));
-        Assert.Contains(string.Format(R.MessageBox_ProfileNameChange, "New.v2"), messages[0]);
-        // The reloaded list names the profile by its whole folder name.
-        Assert.NotNull(ProfileButton("New.v2"));
+        Assert.Equal(new[] { "New.v2{1}" }, Directory.GetDirectories(Root).Select(Path.GetFileName));
+        Assert.Equal("New.v2{1}", Load("New.v2{1}").ProfileName);
+        Assert.Single(Panels("New.v2{1}"));
+        Assert.Contains(string.Format(R.MessageBox_ProfileNameChange, "New.v2{1}"), messages[0]);
+        // The reloaded list names the profile by its whole folder name, braces as they are.
+        Assert.Equal("\"New.v2{1}\"", ProfileButton("New.v2{1}").Text);
     }
 
     [Fact]

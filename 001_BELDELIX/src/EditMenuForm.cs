@@ -226,6 +226,7 @@ namespace BELDELIX
                 }
                 catch(Exception)
                 {
+                    this.bNotUndo = false;
                     return;
                 }
             }
@@ -558,6 +559,8 @@ namespace BELDELIX
                         return;
                     }
 
+                    // 保存できるまでは閉じない
+                    e.Cancel = true;
                     try
                     {
                         // Save-as copies the whole profile folder under the new name and leaves
@@ -573,7 +576,7 @@ namespace BELDELIX
                         if (Directory.Exists(sourceDirName))
                         {
                             // ディレクトリ名をリネーム
-                            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(sourceDirName, destinationDirName, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                            Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(sourceDirName, destinationDirName, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.ThrowException);
 
                             // プロファイル名の削除、プロファイル名を再設定
                             string relativePath = "\\" + clsBELDELIX.ProfileType.ProfileName;
@@ -604,8 +607,10 @@ namespace BELDELIX
                     }
                     catch (Exception)
                     {
+                        Program.MessageShow(Properties.Resources.MessageBox_ProfileNotCreate, MessageBoxButtons.OK);
                         return;
                     }
+                    e.Cancel = false;
 
                     // Open panels take the new profile name before saving, so the edits in
                     // progress are written into the new profile rather than the old one.
@@ -917,9 +922,9 @@ namespace BELDELIX
                 try{
                     if (Directory.Exists(source_path))
                     {
-                        // With UICancelOption.DoNothing, cancelling the copy dialog does not
-                        // throw. The slot is still named and the profile saved afterwards.
-                        Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(source_path, dest_path, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                        // Cancelling the copy dialog throws, so the slot is neither named nor
+                        // saved.
+                        Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(source_path, dest_path, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.UICancelOption.ThrowException);
                         Program.MessageShow(
                             string.Format(Properties.Resources.MessageBox_PanelsetCopy1, source_name, create_panelsetno),
                             MessageBoxButtons.OK
@@ -1314,7 +1319,7 @@ namespace BELDELIX
         {
             // Chooses the hover image if the cursor is still over the button on release, otherwise
             // the normal image.
-            Point bPt = this.PointToClient(Cursor.Position);
+            Point bPt = ((Control)sender).PointToClient(Cursor.Position);
             Bitmap image = null;
             BELDELIXButton button = (BELDELIXButton)sender;
             if (button.Name.Equals("btnAdd"))

@@ -607,7 +607,7 @@ namespace BELDELIX
             //ラベルのパネルを用意して描画
             tmGraphics = new System.Windows.Forms.Timer();
             // The panel image is rebuilt every 100 ms from the current state into a fresh bitmap
-            // assigned to lblName.Image.
+            // assigned to lblName.Image; the frame it replaces is disposed.
             tmGraphics.Interval = 100;
             tmGraphics.Enabled = true;
             tmGraphics.Tick += delegate (object _s, EventArgs _e)
@@ -625,6 +625,7 @@ namespace BELDELIX
                     Pen edge = new Pen(Color.Red, 8);
 
                     imgG.DrawRectangle(edge, rect1);
+                    edge.Dispose();
                 }
 
                 if (true == bMove)
@@ -634,6 +635,7 @@ namespace BELDELIX
                     Pen edge = new Pen(System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorLock), 8);
 
                     imgG.DrawRectangle(edge, rect);
+                    edge.Dispose();
                 }
 
                 // 起動タイプでアクティブ状態
@@ -645,6 +647,7 @@ namespace BELDELIX
                         Pen edge = new Pen(System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorLock), 8);
 
                         imgG.DrawRectangle(edge, rect1);
+                        edge.Dispose();
                     }
                 }
 
@@ -657,6 +660,7 @@ namespace BELDELIX
                         Pen edge = new Pen(System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorLock), 8);
 
                         imgG.DrawRectangle(edge, rect1);
+                        edge.Dispose();
                     }
                 }
 
@@ -749,6 +753,7 @@ namespace BELDELIX
                     if (true == PlayForm.bStopMode)
                     {
                         // 停止中はブレイク
+                        lblName.Image?.Dispose();
                         lblName.Image = Bmp;
                         outputColor.Dispose();
                         imgG.Dispose();
@@ -829,11 +834,12 @@ namespace BELDELIX
                         }
                         else
                         {
-                            // The pointer left the panel or monitoring is off, so the stick
-                            // returns to neutral once if this panel was moving it.
+                            // The gaze left the panel or monitoring is off, so the stick
+                            // returns to neutral once if this panel was moving it, unless the
+                            // mouse branch below is moving it now.
                             if (bPlayMode)
                             {
-                                if (true == bJoyMove)
+                                if (true == bJoyMove && !(true == PlayForm.bPanelTimer && true == Program.settingApp.chkMouse && this.ClientRectangle.Contains(this.PointToClient(Cursor.Position))))
                                 {
                                     PlayForm.writeData(JoyXIndex, JoyXNeutral, JoyYIndex, JoyYNeutral);
                                     bJoyMove = false;
@@ -903,9 +909,10 @@ namespace BELDELIX
                         }
                         else
                         {
+                            // 注視が操作中のときは中立に戻さない
                             if (bPlayMode)
                             {
-                                if (true == bJoyMove)
+                                if (true == bJoyMove && !(true == Program.settingApp.chkTobii && this.ClientRectangle.Contains(this.PointToClient(Program.TobiiPoint))))
                                 {
                                     PlayForm.writeData(JoyXIndex, JoyXNeutral, JoyYIndex, JoyYNeutral);
                                     bJoyMove = false;
@@ -926,6 +933,8 @@ namespace BELDELIX
                         if (true == PlayForm.bStopMode && 3 != settingPanel.OutputType)
                         {
                             // 停止中は、停止パネル以外であったらブレイク
+                            imgG.Dispose();
+                            Bmp.Dispose();
                             return;
                         }
 
@@ -944,6 +953,7 @@ namespace BELDELIX
                         }
                     }
                 }
+                lblName.Image?.Dispose();
                 lblName.Image = Bmp;
                 imgG.Dispose();
             };
@@ -1479,7 +1489,9 @@ namespace BELDELIX
             wk2 = settingPanel.OutputKeyOut2;
             this.bToggle = false;
             PlayForm.writeData(wk, 0, wk2, 0);
-            if ( 0 <= wk || 0 <= wk2)
+            // Away from the pointer the output colour is left for the check below, which turns
+            // it to the background.
+            if ((0 <= wk || 0 <= wk2) && (true == bTobiiPanel || true == bMousePanel))
             {
                 this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput);
             }
@@ -1774,6 +1786,26 @@ namespace BELDELIX
             this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorBack);
 
             PlayForm.bPlayStop[PanelSetNo - 1] = false;
+        }
+
+        /// <summary>
+        /// The Task.Run bodies set the panel colour as well; like the timers below, the form is
+        /// changed only on the UI thread, while the tick handlers that read it run there too.
+        /// </summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new Action(() => base.BackColor = value));
+                }
+                else
+                {
+                    base.BackColor = value;
+                }
+            }
         }
 
         /// <summary>
@@ -2801,7 +2833,7 @@ namespace BELDELIX
                 }
 
                 // 設定画面(初期化処理を登録する)
-                settingPanelFm.InitPanelEvent += (_sender, _e) =>
+                EventHandler initPanel = (_sender, _e) =>
                 {
                     try
                     {
@@ -2831,9 +2863,11 @@ namespace BELDELIX
                     }
                     this.Refresh();
                 };
+                settingPanelFm.InitPanelEvent += initPanel;
 
                 // モーダル
                 settingPanelFm.ShowDialog();
+                settingPanelFm.InitPanelEvent -= initPanel;
 
                 if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
                 {

@@ -73,9 +73,8 @@ namespace BELDELIX
         public void setBtnName(string name, int profileVer)
         {
             // The resource template is filled with the name first, and the result is formatted
-            // again with 1. A name containing a brace is therefore re-parsed, and the outer Format
-            // can throw FormatException.
-            Text = string.Format(string.Format(BELDELIX.Properties.Resources.ProfileNameBlaket, name), 1);
+            // again with 1. Braces in the name are doubled so that they stay as they are.
+            Text = string.Format(string.Format(BELDELIX.Properties.Resources.ProfileNameBlaket, name.Replace("{", "{{").Replace("}", "}}")), 1);
             // Tag keeps the bare name, separate from the decorated display text.
             Tag = name;
             ProfileVersion = profileVer;

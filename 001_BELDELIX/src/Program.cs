@@ -144,8 +144,8 @@ namespace BELDELIX
             }
             finally
             {
-                mutex.ReleaseMutex();
-                mutex.Close();
+                mutex?.ReleaseMutex();
+                mutex?.Close();
             }
         }
         /// <summary>
@@ -172,6 +172,7 @@ namespace BELDELIX
                     msgPanel.btnOK_Text = btn1Text;
                 }
                 msgFm.ShowDialog();
+                msgFm.Dispose();
             }
             else if (MessageBoxButtons.YesNo == btn)
             {
@@ -187,6 +188,7 @@ namespace BELDELIX
                     msgPanel.btnNo_Text = btn2Text;
                 }
                 msgFm.ShowDialog();
+                msgFm.Dispose();
             }
             else if (MessageBoxButtons.AbortRetryIgnore == btn)
             {
@@ -248,6 +250,8 @@ namespace BELDELIX
         {
             mutex.ReleaseMutex();
             mutex.Close();
+            // Main の finally で二重に解放しない
+            mutex = null;
 
             Application.Restart();
         }

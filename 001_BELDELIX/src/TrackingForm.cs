@@ -127,16 +127,16 @@ namespace BELDELIX
                     switch (Program.settingApp.TrackingType)
                     {
                         case 0:
-                            gc.DrawEllipse(new Pen(penColor, 1), oval);
+                            using (Pen pen = new Pen(penColor, 1)) gc.DrawEllipse(pen, oval);
                             break;
                         case 1:
-                            gc.DrawEllipse(new Pen(penColor, 6), oval);
+                            using (Pen pen = new Pen(penColor, 6)) gc.DrawEllipse(pen, oval);
                             break;
                         case 2:
-                            gc.FillEllipse(new SolidBrush(penColor), oval);
+                            using (SolidBrush brush = new SolidBrush(penColor)) gc.FillEllipse(brush, oval);
                             break;
                         default:
-                            gc.FillEllipse(new SolidBrush(penColor), oval);
+                            using (SolidBrush brush = new SolidBrush(penColor)) gc.FillEllipse(brush, oval);
                             break;
                     }
                 }

@@ -129,7 +129,7 @@ namespace BELDELIX
             /// </summary>
             public static void SetJoystickHook(IntPtr hwnd)
             {
-                // Each call adds a new filter, so calling this twice delivers each event twice.
+                // RemoveJoystickHook removes the filter again.
                 messageFilter = new MyMessageFilter();
                 Application.AddMessageFilter(messageFilter);
 
@@ -138,13 +138,13 @@ namespace BELDELIX
                 joySetCapture(hwnd, JOYSTICKID1, 50, 1);  // fChanged に 1 を指定することで、定期的なメッセージ送信が可能となる（2013.5.3 時点で Mono動作は未検証）
             }
             /// <summary>
-            /// Only the capture is released; the message filter stays registered.
+            /// The capture is released and the message filter removed, so a later hook adds the
+            /// only filter.
             /// </summary>
             public static void RemoveJoystickHook()
             {
-                // After release no more MM_JOY1 messages arrive, so the filter sees nothing
-                // further.
                 joyReleaseCapture(JOYSTICKID1);
+                Application.RemoveMessageFilter(messageFilter);
             }
             #endregion
             #region 内部構造

@@ -170,8 +170,9 @@ namespace BELDELIX
 
                             // Recursive call
                             MacroParsing(strTemp, ref subMacro, iRoopCnt + 1, ref lstMacroKey);
-                            // 処理できた場合だけ次へすすめる。
-                            if (strTemp.Length == subMacro.Length)
+                            // 処理できた場合だけ次へすすめる。An empty "{}" ends parsing, as it
+                            // does after ">".
+                            if (0 < strTemp.Length && strTemp.Length == subMacro.Length)
                             {
                                 // The body becomes one step carrying the repeat count; the nested
                                 // call added nothing, so the body is not listed twice.
@@ -1015,14 +1016,14 @@ namespace BELDELIX
             // もう一方の軸をニュートラルにする
             if (ch.Equals(">"))
             {
-                // Only in a '>' chain, the other axis of the same stick is sent too, with one
-                // fixed value for both move and rest. Codes are per axis, so LSD also matches this
-                // LSU test and RSR matches the RSL test.
+                // Only in a '>' chain, the other axis of the same stick is sent too, held at that
+                // axis's neutral for both move and rest. Codes are per axis, so LSD also matches
+                // this LSU test and RSR matches the RSL test.
                 if (key1 == MacroSwitchData["LSU"])       //LS 縦 → LS 横
                 {
                     key2 = MacroSwitchData["LSL"];
-                    move2 = JoyYNeutral;
-                    neutral2 = JoyYNeutral;
+                    move2 = JoyXNeutral;
+                    neutral2 = JoyXNeutral;
 
                 }
                 else if (key1 == MacroSwitchData["LSL"]) //LS 横 → LS 縦
@@ -1040,8 +1041,8 @@ namespace BELDELIX
                 else if (key1 == MacroSwitchData["RSL"])  //RS 横 → RS 縦
                 {
                     key2 = MacroSwitchData["RSU"];
-                    move2 = JoyXNeutral;
-                    neutral2 = JoyXNeutral;
+                    move2 = JoyYNeutral;
+                    neutral2 = JoyYNeutral;
                 }
             }
 

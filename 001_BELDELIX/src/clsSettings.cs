@@ -22,12 +22,12 @@ namespace BELDELIX
 
             try
             {
-                StreamReader sr = new StreamReader(filePath);
-                XmlSerializer xs = new XmlSerializer(typeof(T));
-                Object Obj = xs.Deserialize(sr);
-                // Reached only on success; if Deserialize throws, the reader is not closed here.
-                sr.Close(); sr.Dispose();
-                Instance = (T)Obj;
+                using (StreamReader sr = new StreamReader(filePath))
+                {
+                    XmlSerializer xs = new XmlSerializer(typeof(T));
+                    Object Obj = xs.Deserialize(sr);
+                    Instance = (T)Obj;
+                }
             }
             catch (FileNotFoundException)
             {
@@ -47,11 +47,12 @@ namespace BELDELIX
          
             try
             {
-                StreamReader sr = new StreamReader(fileName);
-                XmlSerializer xs = new XmlSerializer(typeof(T));
-                Object Obj = xs.Deserialize(sr);
-                sr.Close(); sr.Dispose();
-                Instance = (T)Obj;
+                using (StreamReader sr = new StreamReader(fileName))
+                {
+                    XmlSerializer xs = new XmlSerializer(typeof(T));
+                    Object Obj = xs.Deserialize(sr);
+                    Instance = (T)Obj;
+                }
             }
             catch (FileNotFoundException)
             {
@@ -85,7 +86,7 @@ namespace BELDELIX
             {
                 return -1;
             }
-            // アクセス権限の変更（すべてのユーザー）
+            // アクセス権限の変更（現在のユーザー）
             bRet = true;
             // The access rule is added only after a successful write; a failure there makes the
             // result -1 even though the file was saved.
@@ -102,7 +103,7 @@ namespace BELDELIX
 
 
         //-----------------------------------------------
-        // アクセス権限設定 :: すべてのユーザー
+        // アクセス権限設定 :: 現在のユーザー
         //-----------------------------------------------
         // filePath : ファイルのフルパスを指定
         //-----------------------------------------------
@@ -110,15 +111,15 @@ namespace BELDELIX
         {   
             try
             {
-                // Everyone アカウント名取得
-                IdentityReference i = new NTAccount("everyone");
-                // Everyone 変更アクセス権設定
+                // 現在のユーザーのアカウント名取得（設定はユーザー毎のフォルダにある）
+                IdentityReference i = new NTAccount(Environment.UserDomainName, Environment.UserName);
+                // 変更アクセス権設定
                 FileSystemAccessRule newRule = new FileSystemAccessRule(i, FileSystemRights.Modify, AccessControlType.Allow);
                 // ファイルの場合
                 FileSecurity fSecurity;
                 // The ACL is read, changed and written back, so existing rules are kept.
                 fSecurity = File.GetAccessControl(filePath); // 設定取得
-                fSecurity.AddAccessRule(newRule);            // Everyone 変更アクセス権を追加
+                fSecurity.AddAccessRule(newRule);            // 変更アクセス権を追加
                 File.SetAccessControl(filePath, fSecurity);  // 設定反映
             }
             catch (PlatformNotSupportedException)

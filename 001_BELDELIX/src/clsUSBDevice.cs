@@ -42,9 +42,9 @@ namespace BELDELIX
             DateTime dtnow = DateTime.Now;
             // The time-of-day stamp carries hundredths of a second and ends with a space.
             string outputDate = dtnow.ToString("HH:mm:ss.ff ");
-            // Only the count decides which scan runs: if one device is removed and another added
-            // between checks, the counts match and neither change is reported.
-            if (usbDevicesAfter.Count > numBeforeDevices)
+            // With equal counts both scans run, so a device removed while another was added is
+            // still found by its ID.
+            if (usbDevicesAfter.Count >= numBeforeDevices)
             {
                 //追加されたデバイスを探す
                 foreach (USBDeviceInfo device in usbDevicesAfter)
@@ -64,7 +64,7 @@ namespace BELDELIX
                     }
                 }
             }
-            else if (usbDevicesAfter.Count < numBeforeDevices)
+            if (usbDevicesAfter.Count <= numBeforeDevices)
             {
                 //削除されたデバイスを探す
                 foreach (USBDeviceInfo device in usbDevicesBefore)

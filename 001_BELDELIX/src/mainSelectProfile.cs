@@ -106,7 +106,8 @@ namespace BELDELIX
 							btnProfile.Dock = DockStyle.Fill;
 							// The result of ProfileNameBlaket is used again as a format string
 							// that receives the 1-based button number, so the first button gets 1.
-							btnProfile.Text = string.Format(string.Format(BELDELIX.Properties.Resources.ProfileNameBlaket, profileName), (i + 1));
+							// Braces in the name are doubled so that they stay as they are.
+							btnProfile.Text = string.Format(string.Format(BELDELIX.Properties.Resources.ProfileNameBlaket, profileName.Replace("{", "{{").Replace("}", "}}")), (i + 1));
 							btnProfile.Tag = profileName;
 							btnProfile.TextAlign = ContentAlignment.TopCenter;
 							
@@ -178,6 +179,7 @@ namespace BELDELIX
                 PlayForm.bStopMode = _bStopMode;
                 playFm.ShowDialog();
 				int nResult = playFm.nResult;
+				playFm.Dispose();
 
 				// ゲーム中メニュー表示中に編集を選択した場合
 				if (1 == nResult)
@@ -186,6 +188,7 @@ namespace BELDELIX
                     EditMenuForm editMenu = new EditMenuForm();
                     editMenu.bStop = true;
                     editMenu.ShowDialog();
+                    editMenu.Dispose();
                     _bStopMode = true;
                 }
                 // ゲーム中メニュー表示中にプロフィール選択を選択した場合
@@ -651,8 +654,8 @@ namespace BELDELIX
 					}
 
 					// CopyDirectory shows the Windows progress and overwrite dialogs. If the user
-					// cancels, no exception is raised and the steps below still run.
-					FileSystem.CopyDirectory(tmpDir, path + @"\" + dirName, UIOption.AllDialogs, UICancelOption.DoNothing);
+					// cancels, it throws and the import is reported as failed.
+					FileSystem.CopyDirectory(tmpDir, path + @"\" + dirName, UIOption.AllDialogs, UICancelOption.ThrowException);
 
 					// 一時フォルダを削除する
 					Directory.Delete(tmpDir, true);
@@ -750,7 +753,7 @@ namespace BELDELIX
 		/// <param name="e"></param>
 		void btnMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			Point p = this.PointToClient(Cursor.Position);
+			Point p = ((Control)sender).PointToClient(Cursor.Position);
 
 			Bitmap norImg = null;
 

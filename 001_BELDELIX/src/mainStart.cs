@@ -194,7 +194,7 @@ namespace BELDELIX
         {
             // On release the hover image is used if this point falls inside the button's client
             // rectangle, otherwise the normal image.
-            Point cursorPoint = this.PointToClient(Cursor.Position);
+            Point cursorPoint = ((Control)sender).PointToClient(Cursor.Position);
             Bitmap bmp = null;
             BELDELIXButton c = (BELDELIXButton)sender;
             if (c.Name.Equals(this.btnPlay.Name))

@@ -40,7 +40,7 @@ namespace BELDELIX
             if (Program.settingApp.AppNoActive)
             {
                 // プロファイル選択画面のアクティブ化防止
-                WinAPI.SetWindowLong(profileFm.Handle, WinAPI.GWL.EXSTYLE, WinAPI.GetWindowLong(this.Handle, WinAPI.GWL.EXSTYLE) | (int)WinAPI.WS_EX.WS_EX_NOACTIVATE);
+                WinAPI.SetWindowLong(profileFm.Handle, WinAPI.GWL.EXSTYLE, WinAPI.GetWindowLong(profileFm.Handle, WinAPI.GWL.EXSTYLE) | (int)WinAPI.WS_EX.WS_EX_NOACTIVATE);
             }
         }
 
