@@ -720,6 +720,7 @@ namespace BELDELIX
                     {
                         Pen haikeiColcor = new Pen(Color.FromArgb(150, 150, 150), joyLineWidth);
                         imgG.DrawEllipse(haikeiColcor, rect);
+                        haikeiColcor.Dispose();
                     }
 
                     //ジョイスティック
@@ -792,8 +793,11 @@ namespace BELDELIX
                             // corners of the square do nothing here.
                             if (cw >= hrr)
                             {
-                                imgG.DrawLine(new Pen(Color.Black, joyLineWidth), (int)cw, (int)ch, ptx.X, ptx.Y);
-                                imgG.DrawEllipse(new Pen(Color.Black, joyLineWidth), ptx.X - (10 / 2), ptx.Y - (10 / 2), 10, 10);
+                                using (Pen pointer = new Pen(Color.Black, joyLineWidth))
+                                {
+                                    imgG.DrawLine(pointer, (int)cw, (int)ch, ptx.X, ptx.Y);
+                                    imgG.DrawEllipse(pointer, ptx.X - (10 / 2), ptx.Y - (10 / 2), 10, 10);
+                                }
 
                                 if (bPlayMode)
                                 {
@@ -875,8 +879,11 @@ namespace BELDELIX
                             double hrr = Math.Sqrt(((pty.X - cw) * (pty.X - cw)) + ((pty.Y - ch) * (pty.Y - ch)));
                             if (cw >= hrr)
                             {
-                                imgG.DrawLine(new Pen(Color.Black, joyLineWidth), (int)cw, (int)ch, pty.X, pty.Y);
-                                imgG.DrawEllipse(new Pen(Color.Black, joyLineWidth), pty.X - (10 / 2), pty.Y - (10 / 2), 10, 10);
+                                using (Pen pointer = new Pen(Color.Black, joyLineWidth))
+                                {
+                                    imgG.DrawLine(pointer, (int)cw, (int)ch, pty.X, pty.Y);
+                                    imgG.DrawEllipse(pointer, pty.X - (10 / 2), pty.Y - (10 / 2), 10, 10);
+                                }
 
                                 if (bPlayMode)
                                 {

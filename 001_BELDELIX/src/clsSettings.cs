@@ -77,10 +77,11 @@ namespace BELDELIX
             try
             {
                 // StreamWriter overwrites an existing file completely.
-                StreamWriter sw = new StreamWriter(filePath);
-                XmlSerializer xs = new XmlSerializer(typeof(T));
-                xs.Serialize(sw, Instance);
-                sw.Close(); sw.Dispose();
+                using (StreamWriter sw = new StreamWriter(filePath))
+                {
+                    XmlSerializer xs = new XmlSerializer(typeof(T));
+                    xs.Serialize(sw, Instance);
+                }
             }
             catch
             {
