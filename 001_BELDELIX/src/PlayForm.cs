@@ -354,7 +354,7 @@ namespace BELDELIX
         // パネルが入力を受け付けるか（パネル監視中で、停止中は停止パネルのみ）
         private static bool IsInputPanel(PlayPanelForm p)
         {
-            return bPanelTimer && (!bStopMode || 3 == p.settingPanel.OutputType);
+            return bPanelTimer && (!bStopMode || (int)clsBELDELIX.OUTPUTTYPE.Stop == p.settingPanel.OutputType);
         }
         #endregion
 

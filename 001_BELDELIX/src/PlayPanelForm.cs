@@ -39,7 +39,7 @@ namespace BELDELIX
         // 長注視
         private DateTime tobiiWatching = DateTime.MinValue;
         /// <summary>
-        /// Dwell times, with MinValue meaning unset; see CheckInput case 2.
+        /// Dwell times, with MinValue meaning unset; see the Long case in CheckInput.
         /// </summary>
         private DateTime tobiiWatchingGole = DateTime.MinValue;
 
@@ -105,8 +105,8 @@ namespace BELDELIX
         private System.Windows.Forms.Timer tmKeyRepeat;
 
         // 編集メニューへの通知メッセージ
-        private const uint WM_MENU_PANEL_EDIT = 0x8003;
-        private const uint WM_MENU_PANEL_COPY = 0x8004;
+        internal const uint WM_MENU_PANEL_EDIT = 0x8003;
+        internal const uint WM_MENU_PANEL_COPY = 0x8004;
 
         public PanelSettings settingInitialPanel;
         public PanelSettings settingPanel = new PanelSettings();
@@ -143,7 +143,7 @@ namespace BELDELIX
             settingPanel.PanelPosX = this.Left;
             settingPanel.PanelPosY = this.Top;
             // Round joystick panels are squared to the smaller side before the size is stored.
-            if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection )
+            if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection )
             {
                 if (this.Width > this.Height)
                 {
@@ -199,13 +199,11 @@ namespace BELDELIX
                 q4 = Math.Abs(1 / Math.Sin(q));
             }
 
-            double wx = w * q4;
-            wx = w - ix;
+            double wx = w - ix;
             wx = wx * q4;
             wx = wx + ix;
 
-            double wy = h * q4;
-            wy = h - iy;
+            double wy = h - iy;
             wy = wy * q4;
             wy = wy + iy;
 
@@ -281,8 +279,8 @@ namespace BELDELIX
                         
             // Converts client coordinates to the 0–127 range; the centre (px, py) maps to 63 and
             // 64.
-            q2 = (int)(q2 / px * 63);
-            q3 = (int)(q3 / py * 64);
+            q2 = (int)(q2 / px * JoyXNeutral);
+            q3 = (int)(q3 / py * JoyYNeutral);
 
             if (0 > q2)
             {
@@ -355,69 +353,69 @@ namespace BELDELIX
             lblOutputKey.Text = "";
             // OutputType 0 is keyboard, 1 joystick, 2 panel change and 3 stop. Joystick direction
             // 0, the round stick, gets no key-type suffix.
-            if (0 == (int)settingPanel.OutputType)
+            if ((int)clsBELDELIX.OUTPUTTYPE.Key == settingPanel.OutputType)
             {
                 //キーボード
-                if (0 == (int)settingPanel.OutputKeyType)
+                if ((int)clsBELDELIX.OUTPUTKEYTYPE.Hold == settingPanel.OutputKeyType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold;
                 }
-                else if (1 == (int)settingPanel.OutputKeyType)
+                else if ((int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease == settingPanel.OutputKeyType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_PressRelease;
                 }
-                else if (2 == (int)settingPanel.OutputKeyType)
+                else if ((int)clsBELDELIX.OUTPUTKEYTYPE.Toggle == settingPanel.OutputKeyType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_Toggle;
                 }
             }
-            else if (1 == (int)settingPanel.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType)
             {
                 //Joystick
                 lblOutputKey.Text = Properties.Resources.LabelOutputKey_Joystick;
                 if (1 <= settingPanel.OutputJoystickDirection)
                 {
-                    if (0 == (int)settingPanel.OutputJoyKeyType)
+                    if ((int)clsBELDELIX.OUTPUTKEYTYPE.Hold == settingPanel.OutputJoyKeyType)
                     {
                         lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold;
                     }
-                    else if (1 == (int)settingPanel.OutputJoyKeyType)
+                    else if ((int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease == settingPanel.OutputJoyKeyType)
                     {
                         lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_PressRelease;
                     }
-                    else if (2 == (int)settingPanel.OutputJoyKeyType)
+                    else if ((int)clsBELDELIX.OUTPUTKEYTYPE.Toggle == settingPanel.OutputJoyKeyType)
                     {
                         lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_Toggle;
                     }
                 }
             }
-            else if (2 == (int)settingPanel.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Change == settingPanel.OutputType)
             {
                 lblOutputKey.Text = Properties.Resources.LabelOutputKey_Change;
             }
-            else if (3 == (int)settingPanel.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Stop == settingPanel.OutputType)
             {
                 lblOutputKey.Text = Properties.Resources.LabelOutputKey_Stop;
             }
 
             // 入力
             lblInput.Text = "";
-            if (1 == (int)settingPanel.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Look == settingPanel.InputType)
             {
                 // アイトラックインパネ
                 lblInput.Text = Properties.Resources.LabelInputKey_Look;
             }
-            else if (2 == (int)settingPanel.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Long == settingPanel.InputType)
             {
                 // アイトラックインパネ(注視後)
                 lblInput.Text = Properties.Resources.LabelInputKey_Look + Properties.Resources.LabelInputKey_Long;
             }
-            else if (3 == (int)settingPanel.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType)
             {
                 // 起動
                 lblInput.Text = Properties.Resources.LabelInputKey_Activation;
             }
-            else if (4 == (int)settingPanel.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType)
             {
                 // 点滅
                 lblInput.Text = Properties.Resources.LabelInputKey_Look + Properties.Resources.LabelInputKey_Blinking;
@@ -462,7 +460,7 @@ namespace BELDELIX
                 bToggleSwitch = true;
                 bToggle = false;
 
-                if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
+                if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
                 {
                     // Painting the form with its TransparencyKey makes everything outside the
                     // circle drawn by tmGraphics see-through.
@@ -488,7 +486,7 @@ namespace BELDELIX
                     }
 
                     // 停止中は、停止パネル以外であったら処理を抜ける
-                    if (true == PlayForm.bStopMode && 3 != settingPanel.OutputType)
+                    if (true == PlayForm.bStopMode && (int)clsBELDELIX.OUTPUTTYPE.Stop != settingPanel.OutputType)
                     {
                         return;
                     }
@@ -639,7 +637,7 @@ namespace BELDELIX
                 }
 
                 // 起動タイプでアクティブ状態
-                if (3 == settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType)
                 {
                     if (true == bActivationPanel)
                     {
@@ -652,7 +650,7 @@ namespace BELDELIX
                 }
 
                 // 点滅タイプで点滅状態
-                if (4 == settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType)
                 {
                     if (true == bBlinkingPanel)
                     {
@@ -666,7 +664,7 @@ namespace BELDELIX
 
                 // OutputJoystickDirection 0 is the round analog stick. Directions 1–8 are driven
                 // by the acceleration timer and drawn as ordinary panels.
-                if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
+                if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
                 {
                     double ew = (double)lblName.Width - 1;
                     double eh = (double)lblName.Height - 1;
@@ -684,7 +682,7 @@ namespace BELDELIX
                     imgG.FillEllipse(haikeiColorb, rect);
                     haikeiColorb.Dispose();
 
-                    if (2 == settingPanel.InputType)
+                    if ((int)clsBELDELIX.INPUTTYPE.Long == settingPanel.InputType)
                     {
                         // Progress fill. tobiiWatching − tobiiWatchingGole equals InputWatching
                         // minus the elapsed time, so dh runs from 1 at the start of a dwell down
@@ -727,8 +725,8 @@ namespace BELDELIX
                     double ix = (double)settingPanel.OutputJoystickInvalid / 100;
                     // Dead-zone ring with a radius of about (ew/2) × ix. With ew 200 and 20%, ay
                     // is 80.5, so the ring spans about 80 to 120.
-                    double ay = (double)(ew / 2) * (1 - ix) + 0.5;
-                    double by = (double)(eh / 2) * (1 - ix) + 0.5;
+                    double ay = (ew / 2) * (1 - ix) + 0.5;
+                    double by = (eh / 2) * (1 - ix) + 0.5;
                     Rectangle rect1 = new Rectangle((int)ay, (int)by, (int)(((ew / 2) * (1 + ix)) - ay), (int)(((eh / 2) * (1 + ix)) - by));
                     
                     Pen outputColor;
@@ -766,9 +764,9 @@ namespace BELDELIX
                     {
                         Point ptx = this.PointToClient(Program.TobiiPoint);
 
-                        if (0 != settingPanel.InputType && true == this.ClientRectangle.Contains(ptx) && true == PlayForm.bPanelTimer)
+                        if ((int)clsBELDELIX.INPUTTYPE.Null != settingPanel.InputType && true == this.ClientRectangle.Contains(ptx) && true == PlayForm.bPanelTimer)
                         {
-                            if (2 != settingPanel.InputType)
+                            if ((int)clsBELDELIX.INPUTTYPE.Long != settingPanel.InputType)
                             {
                                 SolidBrush inputColorb = new SolidBrush(System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput));
                                 imgG.FillEllipse(inputColorb, rect);
@@ -785,8 +783,6 @@ namespace BELDELIX
                             // 200-wide rect gives a centre of 100.
                             double cw = rect.Width / 2;
                             double ch = rect.Height / 2;
-                            double hr = ptx.X - cw;
-                            double hy = ptx.Y - ch;
                             double hrr = Math.Sqrt(((ptx.X - cw) * (ptx.X - cw)) + ((ptx.Y - ch) * (ptx.Y - ch)));
                             // The panel is kept square, so cw is the circle's radius. Only points
                             // inside the circle draw the pointer and move the stick; points in the
@@ -857,9 +853,9 @@ namespace BELDELIX
                     {
                         Point pty = this.PointToClient(Cursor.Position);
 
-                        if (0 != settingPanel.InputType && true == this.ClientRectangle.Contains(pty) && true == PlayForm.bPanelTimer)
+                        if ((int)clsBELDELIX.INPUTTYPE.Null != settingPanel.InputType && true == this.ClientRectangle.Contains(pty) && true == PlayForm.bPanelTimer)
                         {
-                            if (2 != settingPanel.InputType)
+                            if ((int)clsBELDELIX.INPUTTYPE.Long != settingPanel.InputType)
                             {
                                 SolidBrush inputColorb = new SolidBrush(System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput));
                                 imgG.FillEllipse(inputColorb, rect);
@@ -874,8 +870,6 @@ namespace BELDELIX
 
                             double cw = rect.Width / 2;
                             double ch = rect.Height / 2;
-                            double hr = pty.X - cw;
-                            double hy = pty.Y - ch;
                             double hrr = Math.Sqrt(((pty.X - cw) * (pty.X - cw)) + ((pty.Y - ch) * (pty.Y - ch)));
                             if (cw >= hrr)
                             {
@@ -933,11 +927,11 @@ namespace BELDELIX
                 }
                 else
                 {
-                    if (2 == settingPanel.InputType)
+                    if ((int)clsBELDELIX.INPUTTYPE.Long == settingPanel.InputType)
                     {
                         // For non-joystick panels the tick returns here before lblName.Image is
                         // replaced, so the last frame stays on screen during stop mode.
-                        if (true == PlayForm.bStopMode && 3 != settingPanel.OutputType)
+                        if (true == PlayForm.bStopMode && (int)clsBELDELIX.OUTPUTTYPE.Stop != settingPanel.OutputType)
                         {
                             // 停止中は、停止パネル以外であったらブレイク
                             imgG.Dispose();
@@ -951,8 +945,8 @@ namespace BELDELIX
                             TimeSpan span = tobiiWatching - tobiiWatchingGole;
                             double dh = span.TotalMilliseconds / (settingPanel.InputWatching * 1000);
 
-                            double cw = (double)((lblName.Height - 1) * dh) + 0.5;
-                            Rectangle rect2 = new Rectangle(0, (int)cw, lblName.Width - 1, lblName.Height - 1);
+                            double top = ((lblName.Height - 1) * dh) + 0.5;
+                            Rectangle rect2 = new Rectangle(0, (int)top, lblName.Width - 1, lblName.Height - 1);
 
                             SolidBrush inputColorb = new SolidBrush(System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput));
                             imgG.FillRectangle(inputColorb, rect2);
@@ -1034,7 +1028,7 @@ namespace BELDELIX
                 // which the timer stops re-arming and the last value holds.
                 if (iAcceleration < settingPanel.OutputJoystickSpeed)
                 {
-                    iAcceleration = iAcceleration + (int)(settingPanel.OutputJoystickSpeed * (double)(settingPanel.OutputJoystickAcceleration / 100.0));
+                    iAcceleration = iAcceleration + (int)(settingPanel.OutputJoystickSpeed * (settingPanel.OutputJoystickAcceleration / 100.0));
                     if (100 < iAcceleration)
                     {
                         iAcceleration = 100;
@@ -1089,7 +1083,7 @@ namespace BELDELIX
         private void PlayPanelForm_Resize(object sender, EventArgs e)
         {
             bSave = false;
-            if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
+            if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
             {
                 if (this.Width > this.Height)
                 {
@@ -1160,7 +1154,7 @@ namespace BELDELIX
             // 一部パネルの状態を初期化
             bPressRelease = false;
 
-            if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
+            if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
             {
                 // ジョイスティックの透過色は変えない
             }
@@ -1188,69 +1182,69 @@ namespace BELDELIX
 
             // 動作
             lblOutputKey.Text = "";
-            if (0 == (int)settingPanel.OutputType)
+            if ((int)clsBELDELIX.OUTPUTTYPE.Key == settingPanel.OutputType)
             {
                 //キーボード
-                if (0 == (int)settingPanel.OutputKeyType)
+                if ((int)clsBELDELIX.OUTPUTKEYTYPE.Hold == settingPanel.OutputKeyType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold;
                 }
-                else if (1 == (int)settingPanel.OutputKeyType)
+                else if ((int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease == settingPanel.OutputKeyType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_PressRelease;
                 }
-                else if (2 == (int)settingPanel.OutputKeyType)
+                else if ((int)clsBELDELIX.OUTPUTKEYTYPE.Toggle == settingPanel.OutputKeyType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_Toggle;
                 }
             }
-            else if (1 == (int)settingPanel.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType)
             {
                 //Joystick
                 lblOutputKey.Text = Properties.Resources.LabelOutputKey_Joystick;
                 if (1 <= settingPanel.OutputJoystickDirection)
                 {
-                    if (0 == (int)settingPanel.OutputJoyKeyType)
+                    if ((int)clsBELDELIX.OUTPUTKEYTYPE.Hold == settingPanel.OutputJoyKeyType)
                     {
                         lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold;
                     }
-                    else if (1 == (int)settingPanel.OutputJoyKeyType)
+                    else if ((int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease == settingPanel.OutputJoyKeyType)
                     {
                         lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_PressRelease;
                     }
-                    else if (2 == (int)settingPanel.OutputJoyKeyType)
+                    else if ((int)clsBELDELIX.OUTPUTKEYTYPE.Toggle == settingPanel.OutputJoyKeyType)
                     {
                         lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_Toggle;
                     }
                 }
             }
-            else if (2 == (int)settingPanel.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Change == settingPanel.OutputType)
             {
                 lblOutputKey.Text = Properties.Resources.LabelOutputKey_Change;
             }
-            else if (3 == (int)settingPanel.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Stop == settingPanel.OutputType)
             {
                 lblOutputKey.Text = Properties.Resources.LabelOutputKey_Stop;
             }
 
             // 入力
             lblInput.Text = "";
-            if (1 == (int)settingPanel.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Look == settingPanel.InputType)
             {
                 // アイトラックインパネ
                 lblInput.Text = Properties.Resources.LabelInputKey_Look;
             }
-            else if (2 == (int)settingPanel.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Long == settingPanel.InputType)
             {
                 // アイトラックインパネ(注視後)
                 lblInput.Text = Properties.Resources.LabelInputKey_Look + Properties.Resources.LabelInputKey_Long;
             }
-            else if (3 == (int)settingPanel.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType)
             {
                 // 起動
                 lblInput.Text = Properties.Resources.LabelInputKey_Activation;
             }
-            else if (4 == (int)settingPanel.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType)
             {
                 // 点滅
                 lblInput.Text = Properties.Resources.LabelInputKey_Look + Properties.Resources.LabelInputKey_Blinking;
@@ -1282,7 +1276,7 @@ namespace BELDELIX
                         {
                             if (this != p)
                             {
-                                if (1 == (int)p.settingPanel.OutputKeyToggleRelease)
+                                if (1 == p.settingPanel.OutputKeyToggleRelease)
                                 {
                                     // 自身以外のパネルがアクティブで自動解除だった場合
                                     if (true == p.bToggle)
@@ -1304,7 +1298,7 @@ namespace BELDELIX
             {
                 // Any panel that is not itself activation type cancels an auto-unlock activation
                 // panel (InputActivationUnlock 0) that has not yet been activated.
-                if (3 != (int)settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType)
                 {
                     // 起動型
                     if (null != PlayForm.ActivationPanel)
@@ -1322,7 +1316,7 @@ namespace BELDELIX
                 }
                 // Likewise, any non-blinking panel cancels an auto-unlock blinking panel, whatever
                 // its state.
-                if (4 != (int)settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Blinking != settingPanel.InputType)
                 {
                     // 点滅型
                     if (null != PlayForm.BlinkingPanel)
@@ -1338,12 +1332,12 @@ namespace BELDELIX
             }
 
             bool bRet = false;
-            switch ((int)settingPanel.InputType)
+            switch (settingPanel.InputType)
             {
-                case 0:
+                case (int)clsBELDELIX.INPUTTYPE.Null:
                     //監視なし
                     break;
-                case 1:
+                case (int)clsBELDELIX.INPUTTYPE.Look:
                     //一瞬視
                     bRet = true;
                     break;
@@ -1353,7 +1347,7 @@ namespace BELDELIX
                 // tobiiWatching goes back to MinValue, and bWatching makes later calls return true
                 // until input ends. Example with InputWatching 2: starting at t, a call at t + 1.5
                 // gives Gole t − 0.5 (not yet), and a call at t + 2 succeeds.
-                case 2:
+                case (int)clsBELDELIX.INPUTTYPE.Long:
                     //長注視
                     if (true == bInput)
                     {
@@ -1396,7 +1390,7 @@ namespace BELDELIX
                         bWatching = false;
                     }
                     break;
-                case 3:
+                case (int)clsBELDELIX.INPUTTYPE.Activation:
                     //起動
                     bRet = true;
                     // Activation type always counts. Entering switches to the input colour only if
@@ -1444,7 +1438,7 @@ namespace BELDELIX
                         }
                     }
                     break;
-                case 4:
+                case (int)clsBELDELIX.INPUTTYPE.Blinking:
                     //点滅
                     bRet = true;
                     // Mouse hover sets bMousePanel before calling here, so blinking starts only
@@ -1516,12 +1510,12 @@ namespace BELDELIX
             }
 
             //起動タイプを解除する場合
-            if ( 3 == settingPanel.InputType)
+            if ( (int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType)
             {
                 PlayForm.SetActivationPanel(false, null);
                 ActivationClear();
             }
-            if (4 == settingPanel.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType)
             {
                 PlayForm.SetBlinkingPanel(false, null);
                 bBlinkingPanel = false;
@@ -1574,11 +1568,11 @@ namespace BELDELIX
             //キー出力
             if (true == isTypeCheck)
             {
-                if (3 == (int)settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType)
                 {
                     return;
                 }
-                if (4 == (int)settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType)
                 {
                     return;
                 }
@@ -1587,51 +1581,51 @@ namespace BELDELIX
 
             try
             {
-                switch ((int)settingPanel.OutputType)
+                switch (settingPanel.OutputType)
                 {
-                    case 0:
+                    case (int)clsBELDELIX.OUTPUTTYPE.Key:
                         //キーボード
                         KeySend();
                         break;
-                    case 1:
+                    case (int)clsBELDELIX.OUTPUTTYPE.Joystick:
                         //ジョイスティック方向を監視する場合
                         if (1 <= settingPanel.OutputJoystickDirection)
                         {
                             JoyKeySend();
                         }
                         break;
-                    case 2:
+                    case (int)clsBELDELIX.OUTPUTTYPE.Change:
                         //パネル変更
-                        if (3 != (int)settingPanel.InputType && 4 != (int)settingPanel.InputType && false == bTobiiPanel && false == bMousePanel)
+                        if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType && (int)clsBELDELIX.INPUTTYPE.Blinking != settingPanel.InputType && false == bTobiiPanel && false == bMousePanel)
                         {
                             //パネルからポインタが離れている
                             return;
                         }
-                        if (3 == (int)settingPanel.InputType && false == bActivationStatus)
+                        if ((int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType && false == bActivationStatus)
                         {
                             // 起動していない場合
                             return;
                         }
-                        if (4 == (int)settingPanel.InputType && false == bBlinkingPanel)
+                        if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType && false == bBlinkingPanel)
                         {
                             // 点滅していない場合
                             return;
                         }
                         ChangePanel();
                         break;
-                    case 3:
+                    case (int)clsBELDELIX.OUTPUTTYPE.Stop:
                         //パネル停止
-                        if (3 != (int)settingPanel.InputType && 4 != (int)settingPanel.InputType && false == bTobiiPanel && false == bMousePanel)
+                        if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType && (int)clsBELDELIX.INPUTTYPE.Blinking != settingPanel.InputType && false == bTobiiPanel && false == bMousePanel)
                         {
                             //パネルからポインタが離れている
                             return;
                         }
-                        if (3 == (int)settingPanel.InputType && false == bActivationStatus)
+                        if ((int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType && false == bActivationStatus)
                         {
                             // 起動していない場合
                             return;
                         }
-                        if (4 == (int)settingPanel.InputType && false == bBlinkingPanel)
+                        if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType && false == bBlinkingPanel)
                         {
                             // 点滅していない場合
                             return;
@@ -1650,15 +1644,15 @@ namespace BELDELIX
 
         private void KeySend()
         {
-            switch ((int)settingPanel.OutputKeyType)
+            switch (settingPanel.OutputKeyType)
             {
-                case 0:
+                case (int)clsBELDELIX.OUTPUTKEYTYPE.Hold:
                     KeyHold();
                     break;
-                case 1:
+                case (int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease:
                     KeyPressRelease();
                     break;
-                case 2:
+                case (int)clsBELDELIX.OUTPUTKEYTYPE.Toggle:
                     KeyToggle();
                     break;
                 default: break;
@@ -1667,15 +1661,15 @@ namespace BELDELIX
 
         private void JoyKeySend()
         {
-            switch ((int)settingPanel.OutputJoyKeyType)
+            switch (settingPanel.OutputJoyKeyType)
             {
-                case 0:
+                case (int)clsBELDELIX.OUTPUTKEYTYPE.Hold:
                     JoyKeyHold();
                     break;
-                case 1:
+                case (int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease:
                     JoyKeyPressRelease();
                     break;
-                case 2:
+                case (int)clsBELDELIX.OUTPUTKEYTYPE.Toggle:
                     JoyKeyToggle();
                     break;
                 default: break;
@@ -1728,7 +1722,7 @@ namespace BELDELIX
             this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput);
             //パネルに書かれた指定パネルを呼び出しを行う。
             int wk;
-            wk = PlayForm.ChangePanel((int)settingPanel.OutputChangePanelset);
+            wk = PlayForm.ChangePanel(settingPanel.OutputChangePanelset);
 
             // If PlayForm.ChangePanel reports another set, both flags are left as they are; they
             // are restored only when this set stays current.
@@ -1870,7 +1864,7 @@ namespace BELDELIX
             await Task.Run(() =>
             {
                 //起動型以外
-                if (3 != (int)settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType)
                 {
                     if (true == bTobiiPanel || true == bMousePanel || true == bBlinkingPanel)
                     {
@@ -1987,7 +1981,7 @@ namespace BELDELIX
         private async void KeyPressRelease()
         {
             //起動型以外
-            if (3 != (int)settingPanel.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType)
             {
                 if (true == bTobiiPanel || true == bMousePanel || true == bBlinkingPanel)
                 {
@@ -2154,7 +2148,7 @@ namespace BELDELIX
         private async void KeyToggle()
         {
             //起動型以外
-            if (3 != (int)settingPanel.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType)
             {
                 if (true == bTobiiPanel || true == bMousePanel || true == bBlinkingPanel)
                 {
@@ -2333,7 +2327,7 @@ namespace BELDELIX
             await Task.Run(() =>
             {
                 // 起動型以外
-                if (3 != (int)settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType)
                 {
                     if (true == bTobiiPanel || true == bMousePanel || true == bBlinkingPanel)
                     {
@@ -2343,7 +2337,7 @@ namespace BELDELIX
                         // give 20). Otherwise it starts at full speed.
                         if (settingPanel.OutputJoystickAcceleration < settingPanel.OutputJoystickSpeed)
                         {
-                            iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (double)(settingPanel.OutputJoystickAcceleration / 100.0));
+                            iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (settingPanel.OutputJoystickAcceleration / 100.0));
                         }
                         else
                         {
@@ -2390,7 +2384,7 @@ namespace BELDELIX
                         this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput);
                         if (settingPanel.OutputJoystickAcceleration < settingPanel.OutputJoystickSpeed)
                         {
-                            iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (double)(settingPanel.OutputJoystickAcceleration / 100.0));
+                            iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (settingPanel.OutputJoystickAcceleration / 100.0));
                         }
                         else
                         {
@@ -2437,7 +2431,7 @@ namespace BELDELIX
         private async void JoyKeyPressRelease()
         {
             // 起動型以外
-            if (3 != (int)settingPanel.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType)
             {
                 if (true == bTobiiPanel || true == bMousePanel || true == bBlinkingPanel)
                 {
@@ -2450,7 +2444,7 @@ namespace BELDELIX
                             this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput);
                             if (settingPanel.OutputJoystickAcceleration < settingPanel.OutputJoystickSpeed)
                             {
-                                iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (double)(settingPanel.OutputJoystickAcceleration / 100.0));
+                                iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (settingPanel.OutputJoystickAcceleration / 100.0));
                             }
                             else
                             {
@@ -2521,7 +2515,7 @@ namespace BELDELIX
                             this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput);
                             if (settingPanel.OutputJoystickAcceleration < settingPanel.OutputJoystickSpeed)
                             {
-                                iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (double)(settingPanel.OutputJoystickAcceleration / 100.0));
+                                iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (settingPanel.OutputJoystickAcceleration / 100.0));
                             }
                             else
                             {
@@ -2581,7 +2575,7 @@ namespace BELDELIX
         private async void JoyKeyToggle()
         {
             // 起動型以外
-            if (3 != (int)settingPanel.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Activation != settingPanel.InputType)
             {
                 //トグル切り替え
                 if (true == bTobiiPanel || true == bMousePanel || true == bBlinkingPanel)
@@ -2599,7 +2593,7 @@ namespace BELDELIX
                                 this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput);
                                 if (settingPanel.OutputJoystickAcceleration < settingPanel.OutputJoystickSpeed)
                                 {
-                                    iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (double)(settingPanel.OutputJoystickAcceleration / 100.0));
+                                    iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (settingPanel.OutputJoystickAcceleration / 100.0));
                                 }
                                 else
                                 {
@@ -2671,7 +2665,7 @@ namespace BELDELIX
                                 this.BackColor = System.Drawing.ColorTranslator.FromHtml(settingPanel.PanelColorInput);
                                 if (settingPanel.OutputJoystickAcceleration < settingPanel.OutputJoystickSpeed)
                                 {
-                                    iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (double)(settingPanel.OutputJoystickAcceleration / 100.0));
+                                    iAcceleration = (int)(settingPanel.OutputJoystickSpeed * (settingPanel.OutputJoystickAcceleration / 100.0));
                                 }
                                 else
                                 {
@@ -2851,7 +2845,7 @@ namespace BELDELIX
                         this.Opacity = (100 - clsBELDELIX.PStyle.Transparency) / 100.0;
                         this.Location = new Point(clsBELDELIX.PStyle.PosX, clsBELDELIX.PStyle.PosY);
                         this.Size = new Size(clsBELDELIX.PStyle.Width, clsBELDELIX.PStyle.Height);
-                        if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
+                        if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
                         {
                             if (this.Width > this.Height)
                             {
@@ -2876,7 +2870,7 @@ namespace BELDELIX
                 settingPanelFm.ShowDialog();
                 settingPanelFm.InitPanelEvent -= initPanel;
 
-                if (1 == (int)settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
+                if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType && 0 == settingPanel.OutputJoystickDirection)
                 {
                     if (this.Width > this.Height)
                     {
@@ -2890,69 +2884,69 @@ namespace BELDELIX
 
                 // 動作
                 lblOutputKey.Text = "";
-                if (0 == (int)settingPanel.OutputType)
+                if ((int)clsBELDELIX.OUTPUTTYPE.Key == settingPanel.OutputType)
                 {
                     //キーボード
-                    if (0 == (int)settingPanel.OutputKeyType)
+                    if ((int)clsBELDELIX.OUTPUTKEYTYPE.Hold == settingPanel.OutputKeyType)
                     {
                         lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold;
                     }
-                    else if (1 == (int)settingPanel.OutputKeyType)
+                    else if ((int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease == settingPanel.OutputKeyType)
                     {
                         lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_PressRelease;
                     }
-                    else if (2 == (int)settingPanel.OutputKeyType)
+                    else if ((int)clsBELDELIX.OUTPUTKEYTYPE.Toggle == settingPanel.OutputKeyType)
                     {
                         lblOutputKey.Text = Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_Toggle;
                     }
                 }
-                else if (1 == (int)settingPanel.OutputType)
+                else if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == settingPanel.OutputType)
                 {
                     //Joystick
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Joystick;
                     if (1 <= settingPanel.OutputJoystickDirection)
                     {
-                        if (0 == (int)settingPanel.OutputJoyKeyType)
+                        if ((int)clsBELDELIX.OUTPUTKEYTYPE.Hold == settingPanel.OutputJoyKeyType)
                         {
                             lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold;
                         }
-                        else if (1 == (int)settingPanel.OutputJoyKeyType)
+                        else if ((int)clsBELDELIX.OUTPUTKEYTYPE.PressRelease == settingPanel.OutputJoyKeyType)
                         {
                             lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_PressRelease;
                         }
-                        else if (2 == (int)settingPanel.OutputJoyKeyType)
+                        else if ((int)clsBELDELIX.OUTPUTKEYTYPE.Toggle == settingPanel.OutputJoyKeyType)
                         {
                             lblOutputKey.Text += Properties.Resources.LabelOutputKey_Hold + Properties.Resources.LabelOutputKey_Toggle;
                         }
                     }
                 }
-                else if (2 == (int)settingPanel.OutputType)
+                else if ((int)clsBELDELIX.OUTPUTTYPE.Change == settingPanel.OutputType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Change;
                 }
-                else if (3 == (int)settingPanel.OutputType)
+                else if ((int)clsBELDELIX.OUTPUTTYPE.Stop == settingPanel.OutputType)
                 {
                     lblOutputKey.Text = Properties.Resources.LabelOutputKey_Stop;
                 }
 
                 // 入力
                 lblInput.Text = "";
-                if (1 == (int)settingPanel.InputType)
+                if ((int)clsBELDELIX.INPUTTYPE.Look == settingPanel.InputType)
                 {
                     // アイトラックインパネ
                     lblInput.Text = Properties.Resources.LabelInputKey_Look;
                 }
-                else if (2 == (int)settingPanel.InputType)
+                else if ((int)clsBELDELIX.INPUTTYPE.Long == settingPanel.InputType)
                 {
                     // アイトラックインパネ(注視後)
                     lblInput.Text = Properties.Resources.LabelInputKey_Look + Properties.Resources.LabelInputKey_Long;
                 }
-                else if (3 == (int)settingPanel.InputType)
+                else if ((int)clsBELDELIX.INPUTTYPE.Activation == settingPanel.InputType)
                 {
                     // 起動
                     lblInput.Text = Properties.Resources.LabelInputKey_Activation;
                 }
-                else if (4 == (int)settingPanel.InputType)
+                else if ((int)clsBELDELIX.INPUTTYPE.Blinking == settingPanel.InputType)
                 {
                     // 点滅
                     lblInput.Text = Properties.Resources.LabelInputKey_Look + Properties.Resources.LabelInputKey_Blinking;

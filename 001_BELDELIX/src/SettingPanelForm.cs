@@ -160,10 +160,10 @@ namespace BELDELIX
         // 出力・入力の種類毎の項目を表示
         private void ShowGroup()
         {
-            grpKey.Visible = (0 == cmbOutputType.SelectedIndex);
-            grpJoystick.Visible = (1 == cmbOutputType.SelectedIndex);
-            grpChange.Visible = (2 == cmbOutputType.SelectedIndex);
-            grpStop.Visible = (3 == cmbOutputType.SelectedIndex);
+            grpKey.Visible = ((int)clsBELDELIX.OUTPUTTYPE.Key == cmbOutputType.SelectedIndex);
+            grpJoystick.Visible = ((int)clsBELDELIX.OUTPUTTYPE.Joystick == cmbOutputType.SelectedIndex);
+            grpChange.Visible = ((int)clsBELDELIX.OUTPUTTYPE.Change == cmbOutputType.SelectedIndex);
+            grpStop.Visible = ((int)clsBELDELIX.OUTPUTTYPE.Stop == cmbOutputType.SelectedIndex);
             grpLong.Visible = (1 == cmbInputType.SelectedIndex);
             grpActivation.Visible = (2 == cmbInputType.SelectedIndex);
             grpBlinking.Visible = (3 == cmbInputType.SelectedIndex);
@@ -259,7 +259,7 @@ namespace BELDELIX
         {
             double dval;
             int val;
-            if (0 == cmbOutputType.SelectedIndex)
+            if ((int)clsBELDELIX.OUTPUTTYPE.Key == cmbOutputType.SelectedIndex)
             {
                 if (!double.TryParse(txtKeyReleaseTime.Text, out dval) || dval < 0.1 || 10 < dval)
                 {
@@ -270,7 +270,7 @@ namespace BELDELIX
                     return 9;
                 }
             }
-            else if (1 == cmbOutputType.SelectedIndex)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == cmbOutputType.SelectedIndex)
             {
                 if (!int.TryParse(txtJoystickSpeed.Text, out val) || val < 1 || 100 < val)
                 {
@@ -290,7 +290,7 @@ namespace BELDELIX
                     return 13;
                 }
             }
-            else if (2 == cmbOutputType.SelectedIndex)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Change == cmbOutputType.SelectedIndex)
             {
                 // The target set must be in use, unless it is the panel's own set.
                 ProfileSettings profile = new ProfileSettings();
@@ -354,7 +354,7 @@ namespace BELDELIX
             s.PanelHeight = st.Height;
 
             s.OutputType = cmbOutputType.SelectedIndex;
-            if (0 == s.OutputType)
+            if ((int)clsBELDELIX.OUTPUTTYPE.Key == s.OutputType)
             {
                 s.OutputKeyType = cmbKeyType.SelectedIndex;
                 s.OutputKeyReleaseTime = double.Parse(txtKeyReleaseTime.Text);
@@ -363,7 +363,7 @@ namespace BELDELIX
                 s.OutputKeyOut2 = cmbKeyOut2.SelectedIndex - 1;
                 s.OutputKeyRepeat = chkKeyRepeat.Checked;
             }
-            else if (1 == s.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Joystick == s.OutputType)
             {
                 s.OutputJoystickType = cmbJoystickType.SelectedIndex;
                 s.OutputJoystickDirection = cmbJoystickDirection.SelectedIndex;
@@ -375,7 +375,7 @@ namespace BELDELIX
                 s.OutputJoystickInvalid = int.Parse(txtJoystickInvalid.Text);
                 s.OutputJoystickReleaseTime = double.Parse(txtJoystickReleaseTime.Text);
             }
-            else if (2 == s.OutputType)
+            else if ((int)clsBELDELIX.OUTPUTTYPE.Change == s.OutputType)
             {
                 s.OutputChangePanelset = cmbChangePanelset.SelectedIndex;
             }
@@ -385,17 +385,17 @@ namespace BELDELIX
             }
 
             s.InputType = cmbInputType.SelectedIndex + 1;
-            if (2 == s.InputType)
+            if ((int)clsBELDELIX.INPUTTYPE.Long == s.InputType)
             {
                 s.InputWatching = double.Parse(txtWatching.Text);
             }
-            else if (3 == s.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Activation == s.InputType)
             {
                 s.InputActivationkey = cmbActivationkey.SelectedIndex;
                 s.InputActivationUnlock = cmbActivationUnlock.SelectedIndex;
                 s.InputActivationLockKeep = chkActivationLockKeep.Checked;
             }
-            else if (4 == s.InputType)
+            else if ((int)clsBELDELIX.INPUTTYPE.Blinking == s.InputType)
             {
                 s.InputBlinkingUnlock = cmbBlinkingUnlock.SelectedIndex;
                 s.InputBlinkingLockKeep = chkBlinkingLockKeep.Checked;
