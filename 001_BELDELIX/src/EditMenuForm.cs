@@ -39,11 +39,11 @@ namespace BELDELIX
         /// Row is panel set minus 1 and column is creation order. pnlCount is the next free column
         /// in the current set's row.
         /// </summary>
-        private PlayPanelForm[,] ppFm = new PlayPanelForm[3, 30];
+        private PlayPanelForm[,] ppFm = new PlayPanelForm[3, Program.pnlMAX];
         private ProfileSettings settingProfile = new ProfileSettings();
         /// <summary>
-        /// Static, so one copied panel is shared by every instance of this form. WndProc's 0x8004
-        /// handler reads it.
+        /// Static, so one copied panel is shared by every instance of this form. WndProc's
+        /// WM_MENU_PANEL_COPY handler reads it.
         /// </summary>
         public static PanelSettings settingCopyPanel = new PanelSettings();
         private struct UNDOEDIT
@@ -206,8 +206,8 @@ namespace BELDELIX
                         // A set with no folder is filled from the platform templates, which are
                         // laid out for a 1920x1080 basis. The set is then rescaled to the current
                         // screen and saved at once (bSet), so the folder exists on the next load.
-                        ScreenScalingWidth = 1920;
-                        ScreenScalingHeight = 1080;
+                        ScreenScalingWidth = Program.TemplateBaseWidth;
+                        ScreenScalingHeight = Program.TemplateBaseHeight;
                         bSet = true;
                     }
                     else
@@ -246,8 +246,8 @@ namespace BELDELIX
 
                     // 解像度指定
                     bCalc = true;
-                    ScreenScalingWidth = 1920;
-                    ScreenScalingHeight = 1080;
+                    ScreenScalingWidth = Program.TemplateBaseWidth;
+                    ScreenScalingHeight = Program.TemplateBaseHeight;
 
                     if (Directory.Exists(tmpDir))
                     {
@@ -447,7 +447,7 @@ namespace BELDELIX
             this.Opacity = 1;
             if (Program.settingApp.chkOpacity)
             {
-                this.Opacity = 0.7;
+                this.Opacity = Program.Opacity;
             }
             this.bClose = false;
 
@@ -456,7 +456,7 @@ namespace BELDELIX
 
             for (int ii = 0; ii < 10; ii++)
             {
-                this.undoEdit[ii].settingPanel = new PanelSettings[3, 30];
+                this.undoEdit[ii].settingPanel = new PanelSettings[3, Program.pnlMAX];
             }
 
             
@@ -480,7 +480,7 @@ namespace BELDELIX
             if (Program.settingApp.AppNoActive)
             {
                 // プログラムを非フォーカス対象に
-                WinAPI.SetWindowLong(this.Handle, WinAPI.GWL.EXSTYLE, WinAPI.GetWindowLong(this.Handle, WinAPI.GWL.EXSTYLE) | 0x08000000);
+                WinAPI.SetWindowLong(this.Handle, WinAPI.GWL.EXSTYLE, WinAPI.GetWindowLong(this.Handle, WinAPI.GWL.EXSTYLE) | WinAPI.WS_EX_NOACTIVATE);
             }
 
             this.timerCreateBarForm = new System.Windows.Forms.Timer();
@@ -501,7 +501,9 @@ namespace BELDELIX
                     // panel or the context menu is open, so those stay visible above it.
                     if (!SettingPanelForm.bOpen && !EditPopMenuForm.bContextMenuOpen)
                     {
-                        WinAPI.SetWindowPos(this.Handle, -1, 0, 0, 0, 0, 1107u);
+                        WinAPI.SetWindowPos(this.Handle, -1, 0, 0, 0, 0,
+                            (uint)(WinAPI.eSetWindowPosFlag.SWP_SHOWWINDOW | WinAPI.eSetWindowPosFlag.SWP_NOSIZE | WinAPI.eSetWindowPosFlag.SWP_NOMOVE
+                                | WinAPI.eSetWindowPosFlag.SWP_NOACTIVATE | WinAPI.eSetWindowPosFlag.SWP_NOSENDCHANGING));
                     }
                 }
             );
@@ -675,7 +677,7 @@ namespace BELDELIX
 
             // A set holds at most 30 panels, the column size of ppFm, so this check keeps the new
             // index in range.
-            if (30 > this.pnlCount)
+            if (Program.pnlMAX > this.pnlCount)
             {
                 // bNotUndo stays true while this form creates the panel, so the creation is not
                 // counted as a user edit for undo.
@@ -708,7 +710,7 @@ namespace BELDELIX
 
 
             EditPopMenuForm menuProfileForm = new EditPopMenuForm(ppFm);
-            menuProfileForm.LocationPT = new Point(this.Left + (int)btnAdd.Width, this.Top);
+            menuProfileForm.LocationPT = new Point(this.Left + btnAdd.Width, this.Top);
             menuProfileForm.PanelSet1 = settingProfile.PanelSet1;
             menuProfileForm.PanelSet2 = settingProfile.PanelSet2;
             menuProfileForm.PanelSet3 = settingProfile.PanelSet3;
@@ -819,7 +821,7 @@ namespace BELDELIX
                 clsBELDELIX.ProfileType.ProfileName = this.ProfileName;
                 clsBELDELIX.ProfileType.NewFlg = false;
                 clsBELDELIX.ProfileType.RenameFlg = false;
-                clsBELDELIX.ProfileType.EditFlg = 1;
+                clsBELDELIX.ProfileType.EditFlg = EditType.RenameDelete;
                 clsBELDELIX.ProfileType.Platform = this.settingProfile.Platform;
 
                 profileSelectPanel messageSelect = Activator.CreateInstance(typeof(profileSelectPanel)) as profileSelectPanel;
@@ -1120,9 +1122,9 @@ namespace BELDELIX
                 return;
             }
 
-            string strRet = String.Format(Properties.Resources.ProfileNameBlaket, this.ProfileName);
+            string strProfileName = String.Format(Properties.Resources.ProfileNameBlaket, this.ProfileName);
             DialogResult result = Program.MessageShow(
-                    string.Format(Properties.Resources.MessageBox_ProfileSave, strRet),
+                    string.Format(Properties.Resources.MessageBox_ProfileSave, strProfileName),
                     MessageBoxButtons.YesNo
                 );
             if (DialogResult.No == result)
@@ -1158,10 +1160,10 @@ namespace BELDELIX
                 return;
             }
 
-            // b_redoSave is false right after a user edit (WndProc clears it on 0x8003). The first
-            // undo after an edit then steps back two entries, and later undos step back one each
-            // until the next edit. For example, with undoCount 3 the first undo restores entry 1
-            // and the second restores entry 0.
+            // b_redoSave is false right after a user edit (WndProc clears it on WM_MENU_PANEL_EDIT).
+            // The first undo after an edit then steps back two entries, and later undos step back
+            // one each until the next edit. For example, with undoCount 3 the first undo restores
+            // entry 1 and the second restores entry 0.
             if (!b_redoSave)
             {
                 this.undoCount--;
@@ -1174,7 +1176,7 @@ namespace BELDELIX
             this.undoCount--;
             for (int ii = 0; ii < 3; ii++)
             {
-                for (int jj = 0; jj < 30; jj++)
+                for (int jj = 0; jj < Program.pnlMAX; jj++)
                 {
                     if (null != this.undoEdit[undoCount].settingPanel[ii, jj])
                     {
@@ -1230,7 +1232,7 @@ namespace BELDELIX
             this.bNotUndo = true;
             for (int ii = 0; ii < 3; ii++)
             {
-                for (int jj = 0; jj < 30; jj++)
+                for (int jj = 0; jj < Program.pnlMAX; jj++)
                 {
                     if (null != this.undoEdit[undoCount].settingPanel[ii, jj])
                     {
@@ -1506,7 +1508,7 @@ namespace BELDELIX
 
             switch (m.Msg)
             {
-                case 0x8003:
+                case (int)PlayPanelForm.WM_MENU_PANEL_EDIT:
                     // While bNotUndo is true, panels created or rearranged by this form (loading a
                     // set, adding a panel, redo) do not reset b_redoSave. Only changes made
                     // outside those paths count as a new edit for undo stepping.
@@ -1517,7 +1519,7 @@ namespace BELDELIX
                     break;
                 // Builds a new panel from the shared settingCopyPanel. It uses a clone, so later
                 // changes to settingCopyPanel do not reach a panel that has already been created.
-                case 0x8004:
+                case (int)PlayPanelForm.WM_MENU_PANEL_COPY:
                     try
                     {
                         System.Threading.Thread.Sleep(1);
