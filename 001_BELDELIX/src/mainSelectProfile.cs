@@ -45,7 +45,7 @@ namespace BELDELIX
             textBox2.Visible = false;
 
             // EditFlg 0 is play mode. Only export mode shows the import button.
-            if (clsBELDELIX.ProfileType.EditFlg == 0)
+            if (EditType.Play == clsBELDELIX.ProfileType.EditFlg)
             {
                 lblMsg.Text = BELDELIX.Properties.Resources.Text_SelectProfile1;
             }
@@ -196,7 +196,7 @@ namespace BELDELIX
                 {
                     bStop = true;
                     // 編集中のパネルセット作成で変わっていてもプレイとして選ぶ
-                    clsBELDELIX.ProfileType.EditFlg = 0;
+                    clsBELDELIX.ProfileType.EditFlg = EditType.Play;
 
                     mainFm.Show();
                     return;
@@ -230,7 +230,7 @@ namespace BELDELIX
             BELDELIXButton btn = (BELDELIXButton)sender;
 
 			//編集モードではない場合
-			if (clsBELDELIX.ProfileType.EditFlg == 0)
+			if (EditType.Play == clsBELDELIX.ProfileType.EditFlg)
             {
                 DialogResult result = Program.MessageShow(string.Format(BELDELIX.Properties.Resources.MessageBox_SelectPlay, btn.Text), MessageBoxButtons.YesNo);
                 if (DialogResult.Yes == result)
@@ -457,7 +457,7 @@ namespace BELDELIX
 				clsBELDELIX.ProfileType.RenameFlg = false;
 				// Whether or not the copy goes ahead, the screen returns to play mode with
 				// RenameFlg cleared.
-				clsBELDELIX.ProfileType.EditFlg = 0;
+				clsBELDELIX.ProfileType.EditFlg = EditType.Play;
 
 				// コピー先のプロフィール名が決定したらファイルを移動する
 				if (clsBELDELIX.ProfileType.NewFlg)

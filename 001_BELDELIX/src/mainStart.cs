@@ -11,7 +11,7 @@ namespace BELDELIX
     {
         private MainForm mainFm;
 
-        public int textBox1_SelectionLength
+        public int textBox1_SelectionStart
         {
             get { return this.textBox1.SelectionStart; }
             set { this.textBox1.SelectionStart = value; }
@@ -30,7 +30,7 @@ namespace BELDELIX
 
         private void btnPlay_Click(object sender, EventArgs e)
         {
-            ProfileType.EditFlg = 0;
+            ProfileType.EditFlg = EditType.Play;
             ProfileType.RenameFlg = false;
             UserControl usrCont = Activator.CreateInstance(typeof(mainSelectProfile)) as UserControl;
             mainFm.LoadForm(usrCont);
@@ -42,7 +42,7 @@ namespace BELDELIX
             // resets the flags before moving on.
             ProfileType.NewFlg = false;
             ProfileType.RenameFlg = false;
-            ProfileType.EditFlg = 0;
+            ProfileType.EditFlg = EditType.Play;
             ProfileType.ProfileName = "";
 
             ProfileForm pfForm = new ProfileForm();
@@ -59,7 +59,7 @@ namespace BELDELIX
             { return; } 
             else if (2 == MessageForm.Result)
             {
-                ProfileType.EditFlg = 3;
+                ProfileType.EditFlg = EditType.Copy;
 
                 UserControl usrCont2 = Activator.CreateInstance(typeof(mainSelectProfile)) as UserControl;
                 mainFm.LoadForm(usrCont2);
@@ -96,7 +96,7 @@ namespace BELDELIX
             ProfileType.RenameFlg = false;
             // EditFlg tells the selection screen what to do with the chosen profile: 0 from Play,
             // 1 from Edit, 2 from Import/Export.
-            ProfileType.EditFlg = 1;
+            ProfileType.EditFlg = EditType.RenameDelete;
 
             UserControl usrCont = Activator.CreateInstance(typeof(mainSelectProfile)) as UserControl;
             mainFm.LoadForm(usrCont);
@@ -107,7 +107,7 @@ namespace BELDELIX
         {
             ProfileType.NewFlg = false;
             ProfileType.RenameFlg = false;
-            ProfileType.EditFlg = 2;
+            ProfileType.EditFlg = EditType.Export;
 
             UserControl usrCont = Activator.CreateInstance(typeof(mainSelectProfile)) as UserControl;
             mainFm.LoadForm(usrCont);

@@ -40,7 +40,7 @@ namespace BELDELIX
             if (Program.settingApp.AppNoActive)
             {
                 // プロファイル選択画面のアクティブ化防止
-                WinAPI.SetWindowLong(profileFm.Handle, WinAPI.GWL.EXSTYLE, WinAPI.GetWindowLong(profileFm.Handle, WinAPI.GWL.EXSTYLE) | (int)WinAPI.WS_EX.WS_EX_NOACTIVATE);
+                WinAPI.SetWindowLong(profileFm.Handle, WinAPI.GWL.EXSTYLE, WinAPI.GetWindowLong(profileFm.Handle, WinAPI.GWL.EXSTYLE) | WinAPI.WS_EX.WS_EX_NOACTIVATE);
             }
         }
 
@@ -60,7 +60,7 @@ namespace BELDELIX
                 clsBELDELIX.ProfileType.TmplateDir = Application.StartupPath + "\\Template\\Switch\\PanelSet_6";
             }
             // NewFlg is set only when EditFlg is 0, so an edit keeps its current NewFlg.
-            if (0 == clsBELDELIX.ProfileType.EditFlg)
+            if (EditType.Play == clsBELDELIX.ProfileType.EditFlg)
             {
                 clsBELDELIX.ProfileType.NewFlg = true;
             }
@@ -80,7 +80,7 @@ namespace BELDELIX
             {
                 clsBELDELIX.ProfileType.TmplateDir = Application.StartupPath + "\\Template\\Switch\\PanelSet_10";
             }
-            if (0 == clsBELDELIX.ProfileType.EditFlg)
+            if (EditType.Play == clsBELDELIX.ProfileType.EditFlg)
             {
                 clsBELDELIX.ProfileType.NewFlg = true;
             }
@@ -98,7 +98,7 @@ namespace BELDELIX
             {
                 clsBELDELIX.ProfileType.TmplateDir = Application.StartupPath + "\\Template\\Switch\\PanelSet_14";
             }
-            if (0 == clsBELDELIX.ProfileType.EditFlg)
+            if (EditType.Play == clsBELDELIX.ProfileType.EditFlg)
             {
                 clsBELDELIX.ProfileType.NewFlg = true;
             }
@@ -112,7 +112,7 @@ namespace BELDELIX
         {
             clsBELDELIX.ProfileType.SelectTemplate = 0;
             clsBELDELIX.ProfileType.TmplateDir = null;
-            if (0 == clsBELDELIX.ProfileType.EditFlg)
+            if (EditType.Play == clsBELDELIX.ProfileType.EditFlg)
             {
                 clsBELDELIX.ProfileType.NewFlg = true;
             }
@@ -126,7 +126,7 @@ namespace BELDELIX
         private void btnBack_Click(object sender, EventArgs e)
         {
             clsBELDELIX.ProfileType.SelectTemplate = -1;
-            if (0 == clsBELDELIX.ProfileType.EditFlg)
+            if (EditType.Play == clsBELDELIX.ProfileType.EditFlg)
             {
                 System.Windows.Forms.UserControl panel = Activator.CreateInstance(typeof(profileSelectPlatform)) as System.Windows.Forms.UserControl;
                 profileFm.LoadForm(panel);
