@@ -338,7 +338,7 @@ namespace BELDELIX
         public const int DEFAULT_OUTPUTCHANGEPANELSET = 0; // 
         public const Boolean DEFAULT_OUTPUTSTOPHOME = false;
         /// <summary>
-        /// 0 is gaze start.
+        /// 0 is Null: no input kind is chosen.
         /// </summary>
         public const int DEFAULT_INPUTTYPE = 0;
         /// <summary>

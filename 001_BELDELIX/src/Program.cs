@@ -263,13 +263,13 @@ namespace BELDELIX
         public static float GetScalingFactor()
         {
             System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(IntPtr.Zero);
-            IntPtr hWnd = g.GetHdc();
-            int LogicalScreenHeight = WinAPI.GetDeviceCaps(hWnd, (int)DeviceCap.VERTRES);
-            int PhysicalScreenHeight = WinAPI.GetDeviceCaps(hWnd, (int)DeviceCap.DESKTOPVERTRES);
-            g.ReleaseHdc(hWnd);
+            IntPtr hdc = g.GetHdc();
+            int LogicalScreenHeight = WinAPI.GetDeviceCaps(hdc, (int)DeviceCap.VERTRES);
+            int PhysicalScreenHeight = WinAPI.GetDeviceCaps(hdc, (int)DeviceCap.DESKTOPVERTRES);
+            g.ReleaseHdc(hdc);
             g.Dispose();
 
-            return (float)((float)PhysicalScreenHeight / (float)LogicalScreenHeight);
+            return (float)PhysicalScreenHeight / (float)LogicalScreenHeight;
         }
 
         /// <summary>

@@ -86,13 +86,13 @@ namespace BELDELIX
                         try
                         {
                         // For button messages, wParam carries the button flags.
-                        int dwButtonNumber = (int)m.WParam;
+                        int dwButtons = (int)m.WParam;
                         // lParam packs x in the low word and y in the high word; the mask keeps
                         // each as an unsigned value from 0 to 65535.
                         Int64 l = m.LParam.ToInt64();
                         int x = (int)(l & 0x0000FFFF);  // LPARAM の下位16ビットを取得
                         int y = (int)((l >> 16) & 0x0000FFFF);  // LPARAM の上位から16ビットを取得
-                        PlayForm.JoystickEvent(m.Msg, dwButtonNumber, x, y);
+                        PlayForm.JoystickEvent(m.Msg, dwButtons, x, y);
                         }
                         catch (OverflowException e)
                         {

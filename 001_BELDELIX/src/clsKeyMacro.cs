@@ -293,14 +293,14 @@ namespace BELDELIX
 
                 work = "";
                 // ここから抜けてくる処理は、通常マクロ
-                int nVar = fromMacro.IndexOf(",");
+                int nComma = fromMacro.IndexOf(",");
                 int nPls = fromMacro.IndexOf("+");
-                int nTemp = fromMacro.IndexOf(">");
+                int nAnd = fromMacro.IndexOf(">");
                 int nPos = -1;
 
-                if (0 <= nVar)
+                if (0 <= nComma)
                 {
-                    nPos = nVar;
+                    nPos = nComma;
                 }
 
                 if (-1 == nPos || (0 <= nPls && nPls < nPos))
@@ -308,9 +308,9 @@ namespace BELDELIX
                     nPos = nPls;
                 }
 
-                if (-1 == nPos || (0 <= nTemp && nTemp < nPos))
+                if (-1 == nPos || (0 <= nAnd && nAnd < nPos))
                 {
-                    nPos = nTemp;
+                    nPos = nAnd;
                 }
 
                 if (0 < nPos)
@@ -643,13 +643,13 @@ namespace BELDELIX
                         {
                             // A single press; the name is looked up without its "(seconds)"
                             // suffix.
-                            string nMacro = MacroGetKey(strMacro);
-                            if (2 <= nMacro.Length)
+                            string strKey = MacroGetKey(strMacro);
+                            if (2 <= strKey.Length)
                             {
                                 // ジョイスティック
-                                if (nMacro.Substring(0, 2).Equals("LS") || nMacro.Substring(0, 2).Equals("RS"))
+                                if (strKey.Substring(0, 2).Equals("LS") || strKey.Substring(0, 2).Equals("RS"))
                                 {
-                                    if (!nMacro.Substring(2, 1).Equals("B"))           //Cover both LSB and RSB, Should go straight to LSD and RSD
+                                    if (!strKey.Substring(2, 1).Equals("B"))           //Cover both LSB and RSB, Should go straight to LSD and RSD
                                     {
                                         int key1= 0;
                                         int key2= 0;
@@ -674,7 +674,7 @@ namespace BELDELIX
                             }
                             // For a button, 100 presses and 0 releases, with the key in the first
                             // pair.
-                            int nDevice = MacroSwitchData[nMacro];
+                            int nDevice = MacroSwitchData[strKey];
 
                             // USB送信
                             PlayForm.writeData(nDevice, 100, 0, 255);
@@ -699,14 +699,14 @@ namespace BELDELIX
                             foreach (string strJuge in strsMacro)
                             {
                                 // 接続
-                                string nMacro = MacroGetKey(strJuge);
+                                string strKey = MacroGetKey(strJuge);
                                 bool bJoystick = false;
-                                if (2 <= nMacro.Length)
+                                if (2 <= strKey.Length)
                                 {
                                     // ジョイスティック
-                                    if (nMacro.Substring(0, 2).Equals("LS") || nMacro.Substring(0, 2).Equals("RS"))
+                                    if (strKey.Substring(0, 2).Equals("LS") || strKey.Substring(0, 2).Equals("RS"))
                                     {
-                                        if (!nMacro.Substring(2, 1).Equals("B"))           //Cover both LSB and RSB, Should go straight to LSD and RSD
+                                        if (!strKey.Substring(2, 1).Equals("B"))           //Cover both LSB and RSB, Should go straight to LSD and RSD
                                         {
                                             bJoystick = true;
                                             int key1 = 0;
@@ -742,12 +742,12 @@ namespace BELDELIX
                                 }
                                 if (false == bJoystick)
                                 {
-                                    int nDev = MacroSwitchData[nMacro];
-                                    byte work2 = PlayForm.WriteSwitchData[nDev];
+                                    int nDev = MacroSwitchData[strKey];
+                                    byte slot = PlayForm.WriteSwitchData[nDev];
 
                                     // USB送信（データ化）
-                                    datas[work2] = 100;
-                                    updates[work2] = 1;
+                                    datas[slot] = 100;
+                                    updates[slot] = 1;
                                     lstJoy.Add(nDev);
                                     lstPow.Add(0);
                                 }
@@ -778,12 +778,12 @@ namespace BELDELIX
 
                             // USB送信（データ化）
                             int k = 0;
-                            foreach (int work3 in lstJoy)
+                            foreach (int key in lstJoy)
                             {
-                                byte work4 = PlayForm.WriteSwitchData[work3];
-                                byte work5 = lstPow[k++];
-                                datas[work4] = work5;
-                                updates[work4] = 1;
+                                byte slot = PlayForm.WriteSwitchData[key];
+                                byte rest = lstPow[k++];
+                                datas[slot] = rest;
+                                updates[slot] = 1;
                             }
                             // USB送信
                             PlayForm.writeData2(datas, updates);
@@ -809,14 +809,14 @@ namespace BELDELIX
                             foreach (string strJuge in strsMacro)
                             {
                                 // 接続
-                                string nMacro = MacroGetKey(strJuge);
+                                string strKey = MacroGetKey(strJuge);
                                 bool bJoystick = false;
-                                if (2 <= nMacro.Length)
+                                if (2 <= strKey.Length)
                                 {
                                     // ジョイスティック
-                                    if (nMacro.Substring(0, 2).Equals("LS") || nMacro.Substring(0, 2).Equals("RS"))
+                                    if (strKey.Substring(0, 2).Equals("LS") || strKey.Substring(0, 2).Equals("RS"))
                                     {
-                                        if (!nMacro.Substring(2, 1).Equals("B"))           //Cover both LSB and RSB, Should go straight to LSD and RSD
+                                        if (!strKey.Substring(2, 1).Equals("B"))           //Cover both LSB and RSB, Should go straight to LSD and RSD
                                         {
                                             bJoystick = true;
                                             int key1 = 0;
@@ -839,7 +839,7 @@ namespace BELDELIX
                                 }
                                 if (false == bJoystick)
                                 {
-                                    int nDev = MacroSwitchData[nMacro];
+                                    int nDev = MacroSwitchData[strKey];
 
                                     // USB送信
                                     PlayForm.writeData(nDev, 100, 0, 255);
@@ -879,9 +879,9 @@ namespace BELDELIX
                                 foreach (int nWork in lstJoy)
                                 {
                                     byte nDev = PlayForm.WriteSwitchData[nWork];
-                                    byte nWork2 = lstPow[k++];
+                                    byte nRest = lstPow[k++];
 
-                                    datas[nDev] = nWork2;
+                                    datas[nDev] = nRest;
                                     updates[nDev] = 1;
                                 }
                                 // USB送信

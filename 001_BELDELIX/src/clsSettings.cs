@@ -25,8 +25,7 @@ namespace BELDELIX
                 using (StreamReader sr = new StreamReader(filePath))
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(T));
-                    Object Obj = xs.Deserialize(sr);
-                    Instance = (T)Obj;
+                    Instance = (T)xs.Deserialize(sr);
                 }
             }
             catch (FileNotFoundException)
@@ -50,8 +49,7 @@ namespace BELDELIX
                 using (StreamReader sr = new StreamReader(fileName))
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(T));
-                    Object Obj = xs.Deserialize(sr);
-                    Instance = (T)Obj;
+                    Instance = (T)xs.Deserialize(sr);
                 }
             }
             catch (FileNotFoundException)
@@ -140,10 +138,9 @@ namespace BELDELIX
         // ユーザ毎に設定可能
         public static String GetSettingPath(string dir, string fname, bool bCreate = true)
         {
-            String dirPath = null;
             String path = null;
             // Path.Combine gets a single string here, so it only passes the concatenation through.
-            dirPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\fentato\\" + Application.ProductName + dir);
+            String dirPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\fentato\\" + Application.ProductName + dir);
 
             // フォルダが存在しない時、作成する
             try
