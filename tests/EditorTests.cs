@@ -54,7 +54,7 @@ public class EditorTests : IDisposable
         clsSettings.SaveToXmlFile(profile, "\\" + Name, Name);
         clsBELDELIX.ProfileType.ProfileName = Name;
         clsBELDELIX.ProfileType.TmplateDir = null;
-        clsBELDELIX.ProfileType.EditFlg = 1;
+        clsBELDELIX.ProfileType.EditFlg = EditType.RenameDelete;
         ed = new EditMenuForm();
         Drive(() => ed.Show(), steps);
     }

@@ -126,7 +126,7 @@ public class PlayTests : IDisposable
     }
     #endregion
 
-    #region issue 7: output, sets, pause
+    #region output, sets, pause
     [Fact]
     public void HoldPanelPressesWhilePointedAndReleasesOnLeaving()
     {
@@ -294,7 +294,7 @@ public class PlayTests : IDisposable
     }
     #endregion
 
-    #region issue 8: gaze
+    #region gaze
     [Fact]
     public void GazeOverLookPanelPressesLeavingReleasesAndTheMarkerFollows()
     {
@@ -382,7 +382,7 @@ public class PlayTests : IDisposable
     }
     #endregion
 
-    #region issue 9: activation key, joystick button, stop shortcut
+    #region activation key, joystick button, stop shortcut
     [Fact]
     public void ActivationKeyFiresTheArmedPanelOtherKeysDoNot()
     {
